@@ -14,6 +14,6 @@ namespace Tracker.DAL
 
         public const string DatabaseName = "Tracker.GDB";
 
-        public const string AppDataFolder = "QuavinorPoker";
+        public const string AppDataFolder = "RalroZo";
     }
 }

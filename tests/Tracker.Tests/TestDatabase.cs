@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using FirebirdSql.Data.FirebirdClient;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tracker.Tests
+{
+    /// <summary>
+    /// Gives each test a fresh copy of the template database where the program keeps it:
+    /// the application-data folder (XDG_CONFIG_HOME under Mono), folder RalroZo.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public static string Fresh()
+        {
+            FbConnection.ClearAllPools();
+            string home = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(home, "RalroZo"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            string file = Tracker.DAL.DataAccessBase.GetDefaultDatabaseFilename();
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location), "Tracker.GDB"), file);
+            return file;
+        }
+    }
+}
