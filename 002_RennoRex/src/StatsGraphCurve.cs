@@ -40,8 +40,8 @@ namespace RennoRex
             string[] parts = text.Split('|');
             StatsGraphCurve curve = new StatsGraphCurve();
             curve.StatName = parts[0];
-            curve.Title = parts.Length > 1 ? parts[1] : parts[0];
-            curve.StatType = parts.Length > 2 ? (StatGraphType)Enum.Parse(typeof(StatGraphType), parts[2], true) : StatGraphType.Other;
+            curve.Title = parts[1];
+            curve.StatType = (StatGraphType)Enum.Parse(typeof(StatGraphType), parts[2]);
             return curve;
         }
     }
