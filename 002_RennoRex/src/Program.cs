@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using System.IO;
 using Tracker.BLL;
+using Application = System.Windows.Forms.Application;
 
 namespace RennoRex
 {
