@@ -19,13 +19,13 @@ namespace RennoRex
                 {
                     case ImportSummaryObject.ImportStatusType.Success:
                         return "Success";
-                    case ImportSummaryObject.ImportStatusType.Archived:
+                    case ImportSummaryObject.ImportStatusType.NumTrialHandsExceeded:
                         return "Error";
-                    case ImportSummaryObject.ImportStatusType.FileExists:
+                    case ImportSummaryObject.ImportStatusType.AlreadyImported:
                         return "Error";
-                    case ImportSummaryObject.ImportStatusType.NotPokerHand:
+                    case ImportSummaryObject.ImportStatusType.UnknownSite:
                         return "Info";
-                    case ImportSummaryObject.ImportStatusType.Other:
+                    case ImportSummaryObject.ImportStatusType.InvalidFileFormat:
                         return "Info";
                     // Any status not listed above is shown with the error icon.
                     default:
