@@ -9,6 +9,8 @@ namespace PokerHandOdds
     public class StartingHand : IComparable
     {
         public enum StartingHandType { Pair, SuitedConnectors, SuitedOutsideDraw, Suited, Connectors, OutsideDraw, Nothing };
+        // Flush-draw bits (the low FFF bits of a stage's draw flags): three or four cards of one suit.
+        public enum HandFlags { TF = 1, FF = 2 };
         public const char SepChar = ',';
 
         private int card1;
