@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -10,12 +9,13 @@ namespace Tracker.Tests
     /// <summary>
     /// Gives each test a fresh copy of the template database where the program keeps it:
     /// the application-data folder (XDG_CONFIG_HOME under Mono), folder RalroZo.
+    /// Pooled connections to earlier copies are left open: FbConnection.ClearAllPools() deadlocks
+    /// under Mono once the pool holds connections.
     /// </summary>
     public static class TestDatabase
     {
         public static string Fresh()
         {
-            FbConnection.ClearAllPools();
             string home = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(home, "RalroZo"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
