@@ -431,11 +431,11 @@ namespace RennoRex
                 // The flags are rebuilt from all four checkboxes rather than toggling one bit.
                 // This keeps the saved graph types in step with every box, whichever box raised
                 // the event. Options are saved on every change.
-                myOptions.GphGraphTypes = Options.GraphTypes.None;
-                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalHands;
-                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSD;
-                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSD;
-                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.Tournaments;
+                myOptions.GphGraphTypes = (Options.GraphTypes)0;
+                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalProfit;
+                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSDProfit;
+                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSDProfit;
+                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TournyProfit;
                 myOptions.Save();
             }
         }
@@ -463,11 +463,11 @@ namespace RennoRex
 
                 // This rebuilds the same flag set as the total profit handler, so the saved state
                 // is identical whichever box changed.
-                myOptions.GphGraphTypes = Options.GraphTypes.None;
-                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalHands;
-                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSD;
-                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSD;
-                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.Tournaments;
+                myOptions.GphGraphTypes = (Options.GraphTypes)0;
+                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalProfit;
+                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSDProfit;
+                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSDProfit;
+                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TournyProfit;
                 myOptions.Save();
 
             }
@@ -495,11 +495,11 @@ namespace RennoRex
 
                 // This rebuilds all flags from the checkboxes before saving, matching the other
                 // graph-type handlers.
-                myOptions.GphGraphTypes = Options.GraphTypes.None;
-                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalHands;
-                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSD;
-                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSD;
-                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.Tournaments;
+                myOptions.GphGraphTypes = (Options.GraphTypes)0;
+                if (chkTotalProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TotalProfit;
+                if (chkWSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WSDProfit;
+                if (chkWOSDProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.WOSDProfit;
+                if (chkTournyProfit.Checked) myOptions.GphGraphTypes |= Options.GraphTypes.TournyProfit;
                 myOptions.Save();
 
             }

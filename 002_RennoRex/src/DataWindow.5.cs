@@ -30,39 +30,39 @@ namespace RennoRex
 
             // set the winnings graph settings
             if (rbProfit.Checked)
-                myOptions.GphYAxis = Options.YAxisType.PROFIT_YAXIS;
+                myOptions.GphYAxis = Options.YAxisType.Profit;
             else if (rbBBProfit.Checked)
-                myOptions.GphYAxis = Options.YAxisType.BB_PROFIT_YAXIS;
+                myOptions.GphYAxis = Options.YAxisType.BBProfit;
             // Each radio pair uses if/else-if, so when neither button is checked the previously
             // stored axis is kept.
             if (rbHandsPlayed.Checked)
-                myOptions.GphXAxis = Options.XAxisType.HANDS_XAXIS;
+                myOptions.GphXAxis = Options.XAxisType.NumHands;
             else if (rbTime.Checked)
-                myOptions.GphXAxis = Options.XAxisType.TIME_XAXIS;
+                myOptions.GphXAxis = Options.XAxisType.DateTime;
 
             // Reset to NONE before OR-ing in the checked options, so an unchecked box clears its
             // flag instead of leaving a stale one set.
-            myOptions.GphOptions = Options.GraphOptions.NONE;
+            myOptions.GphOptions = (Options.GraphOptions)0;
             if (chkExcludeRake.Checked)
-                myOptions.GphOptions |= Options.GraphOptions.EXCLUDE_RAKE;
+                myOptions.GphOptions |= Options.GraphOptions.ExcludeRake;
 
             // Same reset-then-OR rule: the stored graph types always equal exactly the set of
             // checked boxes.
-            myOptions.GphGraphTypes = Options.GraphTypes.NONE;
+            myOptions.GphGraphTypes = (Options.GraphTypes)0;
             if (chkTotalProfit.Checked)
-                myOptions.GphGraphTypes |= Options.GraphTypes.ALL;
+                myOptions.GphGraphTypes |= Options.GraphTypes.TotalProfit;
             if (chkWSDProfit.Checked)
-                myOptions.GphGraphTypes |= Options.GraphTypes.WSD;
+                myOptions.GphGraphTypes |= Options.GraphTypes.WSDProfit;
             if (chkWOSDProfit.Checked)
-                myOptions.GphGraphTypes |= Options.GraphTypes.WOSD;
+                myOptions.GphGraphTypes |= Options.GraphTypes.WOSDProfit;
             if (chkTournyProfit.Checked)
-                myOptions.GphGraphTypes |= Options.GraphTypes.TOURNEY;
+                myOptions.GphGraphTypes |= Options.GraphTypes.TournyProfit;
 
             // and hole cards grouping option
             if (rbStandardGrouping.Checked)
-                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.STANDARD;
+                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.Standard;
             else if (rbSklanskyGrouping.Checked)
-                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.SKLANSKY;
+                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.Sklansky;
 
             // Options are saved before any data is loaded, so the chosen settings persist even if
             // loading is slow or the player is missing.
@@ -369,41 +369,41 @@ namespace RennoRex
             processEventHandlers = false;
 
             // restore the winnings graph option radio buttons
-            if (myOptions.GphYAxis == Options.YAxisType.PROFIT_YAXIS)
+            if (myOptions.GphYAxis == Options.YAxisType.Profit)
                 rbProfit.Checked = true;
-            else if (myOptions.GphYAxis == Options.YAxisType.BB_PROFIT_YAXIS)
+            else if (myOptions.GphYAxis == Options.YAxisType.BBProfit)
                 rbBBProfit.Checked = true;
 
-            if (myOptions.GphXAxis == Options.XAxisType.HANDS_XAXIS)
+            if (myOptions.GphXAxis == Options.XAxisType.NumHands)
                 rbHandsPlayed.Checked = true;
-            else if (myOptions.GphXAxis == Options.XAxisType.TIME_XAXIS)
+            else if (myOptions.GphXAxis == Options.XAxisType.DateTime)
                 rbTime.Checked = true;
 
             // These options are bit flags, so each box is checked only when its own bit is set in
             // the stored value.
-            if ((myOptions.GphOptions & Options.GraphOptions.EXCLUDE_RAKE) > 0)
+            if ((myOptions.GphOptions & Options.GraphOptions.ExcludeRake) > 0)
                 chkExcludeRake.Checked = true;
 
-            if ((myOptions.GphGraphTypes & Options.GraphTypes.ALL) > 0)
+            if ((myOptions.GphGraphTypes & Options.GraphTypes.TotalProfit) > 0)
                 chkTotalProfit.Checked = true;
-            if ((myOptions.GphGraphTypes & Options.GraphTypes.WSD) > 0)
+            if ((myOptions.GphGraphTypes & Options.GraphTypes.WSDProfit) > 0)
                 chkWSDProfit.Checked = true;
-            if ((myOptions.GphGraphTypes & Options.GraphTypes.WOSD) > 0)
+            if ((myOptions.GphGraphTypes & Options.GraphTypes.WOSDProfit) > 0)
                 chkWOSDProfit.Checked = true;
-            if ((myOptions.GphGraphTypes & Options.GraphTypes.TOURNEY) > 0)
+            if ((myOptions.GphGraphTypes & Options.GraphTypes.TournyProfit) > 0)
                 chkTournyProfit.Checked = true;
 
             // restore hole cards grouping option
-            if (myOptions.CdsGroupingType == Options.CardDisplayGroupingType.STANDARD)
+            if (myOptions.CdsGroupingType == Options.CardDisplayGroupingType.Standard)
                 rbStandardGrouping.Checked = true;
-            else if (myOptions.CdsGroupingType == Options.CardDisplayGroupingType.SKLANSKY)
+            else if (myOptions.CdsGroupingType == Options.CardDisplayGroupingType.Sklansky)
                 rbSklanskyGrouping.Checked = true;
 
             // Position grouping is restored here but not written in UpdateDisplayedData. It is
             // stored only by rbPosition and rbPositionType.
-            if (myOptions.PosGroupingType == Options.PosDisplayGroupingType.NORMAL)
+            if (myOptions.PosGroupingType == Options.PosDisplayGroupingType.Position)
                 rbPosition.Checked = true;
-            else if (myOptions.PosGroupingType == Options.PosDisplayGroupingType.NORMAL_TT)
+            else if (myOptions.PosGroupingType == Options.PosDisplayGroupingType.PositionType)
                 rbPositionType.Checked = true;
 
             // update the control
@@ -422,7 +422,7 @@ namespace RennoRex
 
             graphPane.Title.Text = "Profit/Loss";
 
-            if(xAxisType == Options.XAxisType.HANDS_XAXIS)
+            if(xAxisType == Options.XAxisType.NumHands)
             {
                 graphPane.XAxis.Title.Text = "Hands Played";
                 graphPane.XAxis.Type = AxisType.Linear;
@@ -433,7 +433,7 @@ namespace RennoRex
                 graphPane.XAxis.Type = AxisType.Date;
             }
 
-            if(yAxisType == Options.YAxisType.PROFIT_YAXIS)
+            if(yAxisType == Options.YAxisType.Profit)
                 graphPane.YAxis.Title.Text = "Profit ($)";
             else
                 graphPane.YAxis.Title.Text = "Big Blind Profit";
@@ -568,15 +568,15 @@ namespace RennoRex
                 // The flag set is rebuilt from all four check boxes rather than toggling one bit.
                 // This way the saved value always matches every box, even if another box's change
                 // was not saved.
-                myOptions.GphGraphTypes = Options.GraphTypes.NONE;
+                myOptions.GphGraphTypes = (Options.GraphTypes)0;
                 if (chkTotalProfit.Checked)
-                    myOptions.GphGraphTypes |= Options.GraphTypes.ALL;
+                    myOptions.GphGraphTypes |= Options.GraphTypes.TotalProfit;
                 if (chkWSDProfit.Checked)
-                    myOptions.GphGraphTypes |= Options.GraphTypes.WSD;
+                    myOptions.GphGraphTypes |= Options.GraphTypes.WSDProfit;
                 if (chkWOSDProfit.Checked)
-                    myOptions.GphGraphTypes |= Options.GraphTypes.WOSD;
+                    myOptions.GphGraphTypes |= Options.GraphTypes.WOSDProfit;
                 if (chkTournyProfit.Checked)
-                    myOptions.GphGraphTypes |= Options.GraphTypes.TOURNEY;
+                    myOptions.GphGraphTypes |= Options.GraphTypes.TournyProfit;
 
                 myOptions.Save();
             }
@@ -590,7 +590,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.GphYAxis = Options.YAxisType.PROFIT_YAXIS;
+                myOptions.GphYAxis = Options.YAxisType.Profit;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -608,7 +608,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.GphYAxis = Options.YAxisType.BB_PROFIT_YAXIS;
+                myOptions.GphYAxis = Options.YAxisType.BBProfit;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -625,7 +625,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.GphXAxis = Options.XAxisType.TIME_XAXIS;
+                myOptions.GphXAxis = Options.XAxisType.DateTime;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -644,9 +644,9 @@ namespace RennoRex
             {
                 // Only the rake bit is set or cleared, so the other graph option flags are kept.
                 if (chkExcludeRake.Checked)
-                    myOptions.GphOptions |= Options.GraphOptions.EXCLUDE_RAKE;
+                    myOptions.GphOptions |= Options.GraphOptions.ExcludeRake;
                 else
-                    myOptions.GphOptions &= ~Options.GraphOptions.EXCLUDE_RAKE;
+                    myOptions.GphOptions &= ~Options.GraphOptions.ExcludeRake;
 
                 myOptions.Save();
 
@@ -664,7 +664,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.GphXAxis = Options.XAxisType.HANDS_XAXIS;
+                myOptions.GphXAxis = Options.XAxisType.NumHands;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -681,7 +681,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.SKLANSKY;
+                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.Sklansky;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -699,7 +699,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.STANDARD;
+                myOptions.CdsGroupingType = Options.CardDisplayGroupingType.Standard;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -716,7 +716,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.PosGroupingType = Options.PosDisplayGroupingType.NORMAL;
+                myOptions.PosGroupingType = Options.PosDisplayGroupingType.Position;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;
@@ -734,7 +734,7 @@ namespace RennoRex
         {
             if (this.processEventHandlers == true)
             {
-                myOptions.PosGroupingType = Options.PosDisplayGroupingType.NORMAL_TT;
+                myOptions.PosGroupingType = Options.PosDisplayGroupingType.PositionType;
                 myOptions.Save();
 
                 Cursor cursor = this.Cursor;

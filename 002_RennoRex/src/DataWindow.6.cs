@@ -525,7 +525,7 @@ namespace RennoRex
             if (myProfitCol != null && myProfitCol.Count > 0)
             {
                 // Seeded from the first row so the first hand is not treated as a session change.
-                int currentSessionID = myProfitCol[0].SessionID;
+                int currentSessionID = ((HandPlayer)myProfitCol[0]).SessionID;
 
                 for (int i = 0; i < myProfitCol.Count; i++)
                 {
@@ -680,7 +680,7 @@ namespace RennoRex
                 decimal totalProfitTemp = 0;
                 // On a date axis the curve starts at zero one day before the first entry, so the
                 // first point shows a rise from zero; on a hand axis it starts at zero hands.
-                if (xAxisType == Options.XAxisType.Datetime && tpCol.Count > 0)
+                if (xAxisType == Options.XAxisType.DateTime && tpCol.Count > 0)
                 {
                     DateTime st = tpCol[0].Date.Subtract(new TimeSpan(1, 0, 0, 0));
                     double x5 = new XDate(st.Year, st.Month, st.Day, st.Hour, st.Minute, st.Second);
@@ -692,7 +692,7 @@ namespace RennoRex
                     totalNumHands = totalNumHands + myProfit.NumHands;
                     // The y value is a running total of either money or big blinds, per the chosen
                     // axis.
-                    if (yAxisType == Options.YAxisType.Total) totalProfitTemp = totalProfitTemp + myProfit.Profit; else totalProfitTemp = totalProfitTemp + myProfit.BBProfit;
+                    if (yAxisType == Options.YAxisType.Profit) totalProfitTemp = totalProfitTemp + myProfit.Profit; else totalProfitTemp = totalProfitTemp + myProfit.BBProfit;
                     if (xAxisType == Options.XAxisType.NumHands)
                     {
                         if (myProfit.IsEndOfSession)

@@ -11,12 +11,6 @@ namespace RennoRex
 {
 public partial class DataWindow : DockContent
 {
-    public enum OLVType
-    {
-        HoleCards,
-        Positions
-    };
-
     #region Opponent Stats Code
 
     /// <summary>

@@ -33,6 +33,12 @@ namespace RennoRex
         /// class.
         /// </summary>
         private bool cancelSorting;
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// False while InitialiseDataFilters restores the controls from the options, so the
+        /// change handlers neither save nor reload during the restore.
+        /// </summary>
+        private bool processEventHandlers;
 
         #endregion Fields 
     }

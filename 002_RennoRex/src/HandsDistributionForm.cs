@@ -152,10 +152,10 @@ namespace RennoRex
 			// switch the chart type
 			switch (this._myOptions.HdgGraphType)
 			{
-				case Options.HandDistributionGraphTypes.Bar:
+				case Options.HandDistributionGraphTypes.BarChart:
 					rbBarChart.Checked = true;
 					break;
-				case Options.HandDistributionGraphTypes.Pie:
+				case Options.HandDistributionGraphTypes.PieChart:
 					rbPieChart.Checked = true;
 					break;
 			}
@@ -177,7 +177,7 @@ namespace RennoRex
 
 		private void rbPieChart_CheckedChanged(object sender, EventArgs e)
 		{
-			this._myOptions.HdgGraphType = Options.HandDistributionGraphTypes.Pie;
+			this._myOptions.HdgGraphType = Options.HandDistributionGraphTypes.PieChart;
 			this._myOptions.Save();
 
 			LoadPieChart();
@@ -185,7 +185,7 @@ namespace RennoRex
 
 		private void rbBarChart_CheckedChanged(object sender, EventArgs e)
 		{
-			this._myOptions.HdgGraphType = Options.HandDistributionGraphTypes.Bar;
+			this._myOptions.HdgGraphType = Options.HandDistributionGraphTypes.BarChart;
 			this._myOptions.Save();
 
 			LoadBarChart();
@@ -238,6 +238,23 @@ namespace RennoRex
 				animationTimer.Tag = 0;
 				animationTimer.Stop();
 			}
+		}
+
+		/// <summary>
+		/// Tooltip for the chart under the mouse. A pie slice has no points: its group name is in
+		/// the slice's Tag and its value is the group's share in percent. A bar's group name is in
+		/// the point's Tag and its value is the number of hands.
+		/// </summary>
+		private string zgHandDists_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+		{
+			if (curve is PieItem)
+				return curve.Tag + " : " + ((PieItem)curve).Value.ToString("0.##") + "%";
+
+			PointPair point = curve.Points[iPt];
+			if (point.Tag != null)
+				return point.Tag + " : " + point.Y.ToString("0.#") + " hands";
+			else
+				return "";
 		}
 
 		#endregion
