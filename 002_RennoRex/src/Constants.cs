@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 
 using Tracker.BLL;
-using RennoRex.Controllers;
+using Controllers;
 using System.IO;
 using System.Windows.Forms;
 
@@ -114,7 +114,7 @@ namespace RennoRex
 
             OperatingSystem osInfo = Environment.OSVersion;
 
-            switch ((RennoRex.Controllers.Site.SiteDefs)mySite.SiteID)
+            switch ((Controllers.Site.SiteDefs)mySite.SiteID)
             {
                 case Controllers.Site.SiteDefs.PokerStars:
                     switch (osInfo.Version.Major)

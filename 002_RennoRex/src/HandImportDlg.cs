@@ -1,4 +1,4 @@
-using RennoRex.Controllers;
+using Controllers;
 using Tracker.BLL;
 using System;
 using System.Diagnostics;

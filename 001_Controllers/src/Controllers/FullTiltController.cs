@@ -141,9 +141,10 @@ namespace Controllers
 
                 gameType = Site.GameTypes.Tournament;
 
-                // the date follows the second " - " after the rake
+                // the time and date follow the third " - " after the rake (table, blinds, game)
                 datePos = info.IndexOf(" - ", rakeEnd) + 3;
                 datePos = info.IndexOf(" - ", datePos) + 3 ;
+                datePos = info.IndexOf(" - ", datePos) + 3;
             }
             else // it's a normal game!
             {      
@@ -465,8 +466,7 @@ namespace Controllers
                             break;
                     }
                 }
-                // An all-in suffix is cut off the amount and changes the event. A call that goes
-                // all-in is reported as a bet all-in.
+                // An all-in suffix is cut off the amount and changes the event.
                 int convEnd = text.IndexOf(AllInIndicator);
                 if (convEnd >= 0)
                     betAmount = text.Substring(start, convEnd - start);
@@ -482,7 +482,7 @@ namespace Controllers
                             betEvent = UpdateEvent.PlayerBetAllIn;
                             break;
                         case UpdateEvent.PlayerCall:
-                            betEvent = UpdateEvent.PlayerBetAllIn;
+                            betEvent = UpdateEvent.PlayerCallAllIn;
                             break;
                         case UpdateEvent.PlayerRaise:
                             betEvent = UpdateEvent.PlayerRaiseAllIn;

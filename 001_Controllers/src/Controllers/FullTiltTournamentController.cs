@@ -69,14 +69,12 @@ namespace Controllers
             if (currencyPosition != -1)
             {
                 currencyPosition += this.CurrencySymbol.Length;
-                // An amount ends at the next '/', else the next space, else one character before
-                // the end of the line, so a final amount with no separator loses its last
-                // character.
+                // An amount ends at the next '/', else the next space, else the end of the line.
                 int currencyEndPosition = text.IndexOf("/", currencyPosition);
                 if (currencyEndPosition == -1)
                     currencyEndPosition = text.IndexOf(" ", currencyPosition);
                 if (currencyEndPosition == -1)
-                    currencyEndPosition = text.Length - 1;
+                    currencyEndPosition = text.Length;
 
                 string strCurrency = text.Substring(
                     currencyPosition, currencyEndPosition - currencyPosition);
@@ -93,7 +91,7 @@ namespace Controllers
                     if (currencyEndPosition == -1)
                         currencyEndPosition = text.IndexOf(" ", currencyPosition);
                     if (currencyEndPosition == -1)
-                        currencyEndPosition = text.Length - 1;
+                        currencyEndPosition = text.Length;
 
                     strCurrency = text.Substring(
                         currencyPosition, currencyEndPosition - currencyPosition);
@@ -107,7 +105,7 @@ namespace Controllers
                         if (currencyEndPosition == -1)
                             currencyEndPosition = text.IndexOf(" ", currencyPosition);
                         if (currencyEndPosition == -1)
-                            currencyEndPosition = text.Length - 1;
+                            currencyEndPosition = text.Length;
 
                         strCurrency = text.Substring(
                             currencyPosition, currencyEndPosition - currencyPosition);
@@ -259,7 +257,7 @@ namespace Controllers
                 if (indexC != -1)
                 {
                     indexC += this.CurrencySymbol.Length;
-                    int indexNW = t.IndexOf(" ", indexC);
+                    int indexNW = t.IndexOf(")", indexC);
                     string winnings = "";
                     if (indexNW == -1)
                     {

@@ -33,7 +33,7 @@ namespace Controllers
         private Tournament myTournament;
         private TournamentStage myTournamentStage;
         private GameType myGameType;
-        private Site mySite;
+        private Tracker.BLL.Site mySite;
         private Hand myCurrentHand;
         private int myDealerSeat = 0;
         bool alreadyProcessedHand = false;
@@ -65,7 +65,7 @@ namespace Controllers
             int numFilesImported = 0;
 
             SiteCollection sCol = SiteCollection.Create();
-            foreach (Site mySite in sCol)
+            foreach (Tracker.BLL.Site mySite in sCol)
             {
                 if (mySite.AutoImport && Directory.Exists(mySite.ImportFolder))
                 {
@@ -74,9 +74,9 @@ namespace Controllers
 
                     foreach (string file in files)
                     {
-                        // This check only stops the loop when cancellation is pending, the user is
-                        // not authorised and the trial limit has been reached, all at once.
-                        if (workerThread.CancellationPending && !isAuthorised && numHandsImported >= numTrialHands)
+                        // The loop stops when cancellation is pending, or when an unauthorised user
+                        // has reached the trial limit.
+                        if (workerThread.CancellationPending || (!isAuthorised && numHandsImported >= numTrialHands))
                         {
                             break;
                         }
@@ -152,7 +152,7 @@ namespace Controllers
                 // The site and file type are inferred from the file name. An unknown type, or no
                 // matching site, reports UnknownSite.
                 Site.SiteDefs theSiteID = Site.GetSiteFromFilename(filename, ref theFileType);
-                mySite = Site.Create((int)theSiteID);
+                mySite = Tracker.BLL.Site.Create((int)theSiteID);
                 if (mySite != null && theFileType != Site.FileType.Unknown)
                 {
                     if (theFileType == Site.FileType.TournamentSummary)
@@ -279,7 +279,7 @@ namespace Controllers
         {
             Site.FileType theFileType = Site.FileType.Unknown;
             Site.SiteDefs theSiteID = Site.GetSiteFromHandText(text, ref theFileType);
-            mySite = Site.Create((int)theSiteID);
+            mySite = Tracker.BLL.Site.Create((int)theSiteID);
             bool thisRetVal = false;
             if (mySite != null && theFileType != Site.FileType.Unknown)
             {
@@ -675,7 +675,6 @@ namespace Controllers
                             myCurrentHand.BigBlind = bb;
                             myCurrentHand.Identifier = handIdentifier;
                             myCurrentHand.LimitTypeID = limitTypeID;
-                            myCurrentHand.HandHistory.HistoryText += historyLine;
                         }
                         break;
                     }
@@ -745,6 +744,10 @@ namespace Controllers
                     break;
 
             }
+            // Each line handed over for a new hand is kept in its history, once even when it
+            // raised more than one event.
+            if (myCurrentHand != null && !alreadyProcessedHand && !myCurrentHand.HandHistory.HistoryText.EndsWith(historyLine + "\n"))
+                myCurrentHand.HandHistory.HistoryText += historyLine + "\n";
             return true;
         }
 
@@ -1053,7 +1056,7 @@ namespace Controllers
                 // Two up is Flop, which is lowest+1 in this enum
                 // Two up is Turn, which is lowest+2 in this enum
                 // And so on...
-                myCardEvent.EventTypeID = (int)EventType.Types.Dealt;
+                myCardEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.DealTableCards;
                 myCardEvent.StageTypeID = (int)myStageType;
                 myCurrentHand.Events.Add(myCardEvent);
             }
@@ -1145,17 +1148,17 @@ namespace Controllers
                 // specific flags if the player went all in. Check for it here.
                 if (betType == HistoryParserBase.UpdateEvent.PlayerRaiseAllIn)
                 {
-                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.RaiseX;
+                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.PlayerRaiseAllIn;
                     thisPlayer.AllIn = true;
                 }
                 else if (betType == HistoryParserBase.UpdateEvent.PlayerCallAllIn)
                 {
-                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.CallX;
+                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.PlayerCallAllIn;
                     thisPlayer.AllIn = true;
                 }
                 else if (betType == HistoryParserBase.UpdateEvent.PlayerBetAllIn)
                 {
-                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.BetX;
+                    myBetEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.PlayerBetAllIn;
                     thisPlayer.AllIn = true;
                 }
                 else
@@ -1204,19 +1207,19 @@ namespace Controllers
                             // in PostProcessHand's stats and ring-type count.
                             thisPlayer.IsInHand = true;
                             thisPlayer.TotalActions++;
-                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Fold,true);
+                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Folded,true);
                             if (myCurrentHand.NumRaisesInThisRound == 2)
                             {
-                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.ThreeBetFolded, true);
+                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.FoldToRaise, true);
                             }
                             if (myCurrentHand.NumRaisesInThisRound == 3)
                             {
-                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.FourBetFolded, true);
+                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.FoldToThreeBet, true);
                                 thisPlayer.ThreeBetFold = true;
                             }
                             if (myCurrentHand.NumRaisesInThisRound == 4)
                             {
-                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.FiveBetFolded, true);
+                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.FoldToFourBet, true);
                                 thisPlayer.FourBetFold = true;
                             }
                              thisPlayer.HasFolded = true;
@@ -1227,7 +1230,7 @@ namespace Controllers
                             thisPlayer.TotalActions++;
                             myBetEvent.Amount = null;
                             thisPlayer.IsInHand = true;
-                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Check, true);
+                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Checked, true);
                             break;
                         }
                     case HistoryParserBase.UpdateEvent.PlayerBet:
@@ -1268,7 +1271,7 @@ namespace Controllers
                                 myCurrentHand.NumRaisesInThisRound++;
 
                                 // Deal with raising, or bets
-                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Raise, true);
+                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Raised, true);
 
                                 switch (myCurrentHand.NumRaisesInThisRound)
                                 {
@@ -1283,13 +1286,13 @@ namespace Controllers
                             }
                             if (betType == HistoryParserBase.UpdateEvent.PlayerCall || betType == HistoryParserBase.UpdateEvent.PlayerCallAllIn)
                             {
-                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Cold_Call, true);
+                                thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Called, true);
 
                                 if (myCurrentHand.NumRaisesInThisRound == 0)
                                 {
                                     thisPlayer.Limp = true;
                                 }
-                                else if (myCurrentHand.NumRaisesInThisRound >= 1 && !thisPlayer.GetFlagForStage(ConvertToHandStage(myStageType),HandPlayer.BetFlags.Raise))
+                                else if (myCurrentHand.NumRaisesInThisRound >= 1 && !thisPlayer.GetFlagForStage(ConvertToHandStage(myStageType),HandPlayer.BetFlags.Raised))
                                 {
                                     thisPlayer.ColdCall = true;
                                 }
@@ -1325,8 +1328,8 @@ namespace Controllers
                             thisPlayer.IsInHand = true;
 
                             // Are we flagging a Check-Raise?
-                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Raise, true);
-                            if (thisPlayer.GetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Check))
+                            thisPlayer.SetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Raised, true);
+                            if (thisPlayer.GetFlagForStage(ConvertToHandStage(myStageType), HandPlayer.BetFlags.Checked))
                             {
                                 thisPlayer.CheckRaise = true;
                             }
@@ -1729,7 +1732,7 @@ namespace Controllers
 
                     HandEvent myEvent = new HandEvent();
                     myEvent.PlayerID = thisPlayer.PlayerID;
-                    myEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.ReturnUncalledBet;
+                    myEvent.EventTypeID = (int)HistoryParserBase.UpdateEvent.ReturnBet;
                     myEvent.StageTypeID = (int)myStageType;
                     myEvent.Amount = Convert.ToDecimal(betAmount);
                     myCurrentHand.Events.Add(myEvent);
@@ -1966,10 +1969,10 @@ namespace Controllers
                         if (p.VPIP)
                             thisSessionPlayer.VPIPCount++;
 
-                        if (p.GetFlagForStage(HandPlayer.HandStage.PreFlop,HandPlayer.BetFlags.Raise))
+                        if (p.GetFlagForStage(HandPlayer.HandStage.PreFlop,HandPlayer.BetFlags.Raised))
                             thisSessionPlayer.RPFCount++;
 
-                        if (!p.GetFlagForStage(HandPlayer.HandStage.PreFlop,HandPlayer.BetFlags.Fold) && myCurrentHand.Cards[2] != -1)
+                        if (!p.GetFlagForStage(HandPlayer.HandStage.PreFlop,HandPlayer.BetFlags.Folded) && myCurrentHand.Cards[2] != -1)
                         {
                             p.SawFlop = true;
                         }
@@ -2002,20 +2005,6 @@ namespace Controllers
                         if (p.CheckRaise)
                         {
                             thisSessionPlayer.CheckRaiseCount++;
-                        }
-                        // StealOpp, StealAttempt and StealSuccess are counted both here and in the
-                        // nested block further down, so each is incremented twice per hand.
-                        if (p.StealOpp)
-                        {
-                            thisSessionPlayer.StealOppCount++;
-                        }
-                        if (p.StealAttempt)
-                        {
-                            thisSessionPlayer.StealAttemptCount++;
-                        }
-                        if (p.StealSuccess)
-                        {
-                            thisSessionPlayer.StealAttemptSuccess++;
                         }
                         if (p.AllIn)
                         {
@@ -2275,9 +2264,9 @@ namespace Controllers
 
                     // Make sure we have a place to associate this player's site to
                     myPlayer.CreatePlayerSiteCollection();
-                    // The lookup is by player ID within the player's site records, and a new site
+                    // The lookup is by this site within the player's site records, and a new site
                     // row is saved immediately.
-                    PlayerSite ps = myPlayer.PlayerSites.Find(myPlayer.PlayerID);
+                    PlayerSite ps = myPlayer.PlayerSites.FindSite(mySite.SiteID);
                     if (ps == null)
                     {
                         ps = new PlayerSite();

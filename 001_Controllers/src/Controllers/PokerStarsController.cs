@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Holdem.Interfaces;
 
 namespace Controllers
 {
@@ -136,17 +135,13 @@ namespace Controllers
 				bigBlind = Convert.ToDecimal(info.Substring(ofs, ofs2 - ofs));
 
 				gameType = Site.GameTypes.Tournament;
-				// The first " - " comes after the blinds. The date is skipped and the time starts
-				// after the second one.
+				// The date and time start after the first " - " that follows the blinds.
 				timeIndex = info.IndexOf(" - ", ofs2) + 3;
-				//skip date
-				timeIndex = info.IndexOf(" - ", timeIndex) + 3;
 			}
 			else
 			{
-				// Adding 4 steps past " (" and a currency symbol one character long. A longer
-				// symbol would shift the start of the small blind.
-				ofs = info.IndexOf(" (" + currencySymbol) + 4;
+				// The small blind starts right after " (" and the currency symbol.
+				ofs = info.IndexOf(" (" + currencySymbol) + 2 + currencySymbol.Length;
 				ofs2 = info.IndexOf("/", ofs);
 				smallBlind = Convert.ToDecimal(info.Substring(ofs, ofs2 - ofs));
 				ofs = info.IndexOf(currencySymbol, ofs2) + 1;
@@ -522,7 +517,7 @@ namespace Controllers
 							betEvent = UpdateEvent.PlayerBetAllIn;
 							break;
 						case UpdateEvent.PlayerCall:
-							betEvent = UpdateEvent.PlayerBetAllIn;
+							betEvent = UpdateEvent.PlayerCallAllIn;
 							break;
 					}
 				}

@@ -104,13 +104,12 @@ namespace Controllers
             if (startIndex != -1)
             {
                 startIndex += CurrencySymbol.Length;
-                // Each amount ends at the next "/", else the next space, else one character before
-                // the end of the line. In that last case the final character is dropped.
+                // Each amount ends at the next "/", else the next space, else the end of the line.
                 int endIndex = text.IndexOf("/", startIndex);
                 if (endIndex == -1)
                     endIndex = text.IndexOf(" ", startIndex);
                 if (endIndex == -1)
-                    endIndex = text.Length - 1;
+                    endIndex = text.Length;
                 string buyIn = text.Substring(startIndex, endIndex - startIndex);
                 // With "$10/$1/$5", this reports stake "10", then rake "1" and bounty "5" from the
                 // next currency marks.
@@ -126,7 +125,7 @@ namespace Controllers
                     if (endIndex == -1)
                         endIndex = text.IndexOf(" ", startIndex);
                     if (endIndex == -1)
-                        endIndex = text.Length - 1;
+                        endIndex = text.Length;
                     string rake = text.Substring(startIndex, endIndex - startIndex);
                     ProcessUpdate(UpdateEvent.Rake, "", rake);
                     // do the same for bounty
@@ -138,7 +137,7 @@ namespace Controllers
                         if (endIndex == -1)
                             endIndex = text.IndexOf(" ", startIndex);
                         if (endIndex == -1)
-                            endIndex = text.Length - 1;
+                            endIndex = text.Length;
                         string bounty = text.Substring(startIndex, endIndex - startIndex);
                         ProcessUpdate(UpdateEvent.Bounty, "", bounty);
                     }

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Site = Holdem.Interfaces.Site;
 
 namespace Controllers
 {

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using Controllers;
+using Tracker.BLL;
+using Xunit;
+
+namespace Tracker.Tests
+{
+    /// <summary>
+    /// Hand-history import (001 Controllers) through HandImporter, read back through Tracker.BLL.
+    /// The data files under data/import are small hand histories and summaries in each site's
+    /// format. The sites write amounts en-US style, so the tests run in the invariant culture, as
+    /// the program does on an en-US machine.
+    /// </summary>
+    public class ImportTests : IDisposable
+    {
+        private readonly CultureInfo savedCulture = CultureInfo.CurrentCulture;
+        private readonly List<ImportSummaryObject> summaries = new List<ImportSummaryObject>();
+
+        public ImportTests()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            TestDatabase.Fresh();
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = savedCulture;
+        }
+
+        private static string Data(string name)
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(ImportTests).Assembly.Location), "data", "import", name);
+        }
+
+        private HandImporter NewImporter()
+        {
+            HandImporter importer = new HandImporter(null);
+            importer.ProcessFileImported += s => summaries.Add(s);
+            return importer;
+        }
+
+        private static bool Import(HandImporter importer, string name)
+        {
+            int numHandsImported = 0;
+            return importer.PerformImport(Data(name), true, 500, ref numHandsImported);
+        }
+
+        /// <summary>A US Eastern wall-clock time (offset -5, or -4 in summer) as local time.</summary>
+        private static DateTime Eastern(int year, int month, int day, int hour, int minute, int second, int offset)
+        {
+            return new DateTimeOffset(year, month, day, hour, minute, second, TimeSpan.FromHours(offset)).LocalDateTime;
+        }
+
+        [Fact]
+        public void PokerStarsCashHandsAreStored()
+        {
+            Assert.True(Import(NewImporter(), "ps_cash.txt"));
+            ImportSummaryObject summary = Assert.Single(summaries);
+            Assert.Equal(ImportSummaryObject.ImportStatusType.Success, summary.Status);
+            Assert.Equal(3, summary.NumHands);
+
+            // $1/$2 blinds; the three hands share one session.
+            Session session = Assert.Single(SessionCollection.Create(true, true));
+            Assert.Equal(1m, session.SmallBlind);
+            Assert.Equal(2m, session.BigBlind);
+            Assert.Equal(3, session.HandsPlayed);
+            Assert.Equal(Player.Create("Hero").PlayerID, session.HeroID);
+            Assert.Equal(Eastern(2009, 5, 5, 9, 22, 48, -4), session.Started);
+            Assert.Equal(4m, session.Players.Find("Alice").Profit);
+            Assert.Equal(-152m, session.Players.Find("Bob").Profit);
+            SessionPlayer hero = session.Players.Find("Hero");
+            Assert.Equal(147m, hero.Profit);
+            // Hero's button raise in the third hand is his only steal, counted once.
+            Assert.Equal(1, hero.StealOppCount);
+            Assert.Equal(1, hero.StealAttemptCount);
+            Assert.Equal(1, hero.StealAttemptSuccess);
+
+            // The second hand: Hero moves all in, Bob calls all in for less and loses.
+            Hand hand = Hand.CreateByIdentifier("100000002");
+            hand.PopulatePlayers();
+            hand.PopulateEvents();
+            Assert.Equal(150m, hand.Players.Find("Hero").Profit);
+            Assert.Equal(-149m, hand.Players.Find("Bob").Profit);
+            Assert.Equal(-2m, hand.Players.Find("Alice").Profit);
+            int bobID = Player.Create("Bob").PlayerID;
+            Assert.Contains(hand.Events.Cast<HandEvent>(), e => e.PlayerID == bobID
+                && e.EventTypeID == (int)HistoryParserBase.UpdateEvent.PlayerCallAllIn && e.Amount == 143m);
+            string history = HandHistory.Create(hand.HandID).HistoryText;
+            Assert.StartsWith("PokerStars Game #100000002:", history);
+            Assert.Contains("Hero collected $299 from pot\n", history);
+        }
+
+        [Fact]
+        public void PokerStarsTournamentHandsAndSummaryAreStored()
+        {
+            HandImporter importer = NewImporter();
+            Assert.True(Import(importer, "ps_tourney.txt"));
+            Assert.True(Import(importer, "ps_summary.txt"));
+            Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
+
+            Tournament tournament = Tournament.Create("300000001");
+            Assert.Equal(10m, tournament.EntryFee);
+            Assert.Equal(1m, tournament.Rake);
+            Assert.Equal(3, tournament.NumPlayers);
+            Assert.Equal(30m, tournament.TotalPrizePool);
+            Assert.Equal(Eastern(2009, 5, 8, 12, 55, 3, -4), tournament.Started);
+            Assert.Equal(Eastern(2009, 5, 8, 13, 40, 0, -4), tournament.Ended);
+            Assert.Equal(new[] { 1, 2 }, TournamentStageCollection.Create(tournament.TournamentID).Cast<TournamentStage>().Select(s => s.LevelNo).OrderBy(l => l));
+
+            // The hand header's time has no bracketed part.
+            Hand first = Hand.CreateByIdentifier("200000001");
+            Assert.Equal(Eastern(2009, 5, 8, 12, 55, 3, -4), first.StartTime);
+            first.PopulatePlayers();
+            Assert.Equal(60m, first.Players.Find("Hero").Profit);
+            Assert.Equal(-60m, first.Players.Find("Carol").Profit);
+
+            TournamentPlayerCollection players = TournamentPlayerCollection.CreateByTournament(tournament.TournamentID);
+            Assert.Equal(1, players.Find("Alice").Placed);
+            Assert.Equal(21m, players.Find("Alice").Winnings);
+            Assert.Equal(2, players.Find("Hero").Placed);
+            Assert.Equal(9m, players.Find("Hero").Winnings);
+            Assert.Equal(3, players.Find("Carol").Placed);
+        }
+
+        [Fact]
+        public void FullTiltHandsAndSummaryAreStored()
+        {
+            HandImporter importer = NewImporter();
+            Assert.True(Import(importer, "ps_cash.txt"));
+            Assert.True(Import(importer, "ft_cash.txt"));
+            Assert.True(Import(importer, "ft_summary.txt"));
+            Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
+            Assert.Equal(2, summaries[1].NumHands);
+
+            // Hero, already known from PokerStars, is now listed on Full Tilt too.
+            int heroID = Player.Create("Hero").PlayerID;
+            Assert.Equal(new[] { (int)Controllers.Site.SiteDefs.FullTilt, (int)Controllers.Site.SiteDefs.PokerStars },
+                PlayerSiteCollection.Create(heroID).Cast<PlayerSite>().Select(s => s.SiteID).OrderBy(id => id));
+
+            Hand cash = Hand.CreateByIdentifier("400000001");
+            Assert.Equal(0.5m, cash.SmallBlind);
+            Assert.Equal(1m, cash.BigBlind);
+            Assert.Equal(Eastern(2009, 1, 31, 21, 5, 0, -5), cash.StartTime);
+            cash.PopulatePlayers();
+            Assert.Equal(10.5m, cash.Players.Find("Hero").Profit);
+            Assert.Equal(0.5m, cash.Players.Find("Hero").Rake);
+            Assert.Equal(-10m, cash.Players.Find("Dave").Profit);
+            Assert.Equal(-1m, cash.Players.Find("Erin").Profit);
+
+            // A tournament hand on the day summer time began.
+            Hand sitAndGo = Hand.CreateByIdentifier("400000002");
+            Assert.Equal(Eastern(2009, 3, 8, 18, 52, 42, -4), sitAndGo.StartTime);
+            Assert.Equal(2, Session.Create(sitAndGo.SessionID).GameTypeID);
+            Assert.Equal(10m, Tournament.Create("500000001").EntryFee);
+
+            // The summary of a tournament with no hands imported.
+            Tournament summarised = Tournament.Create("500000002");
+            Assert.Equal(10m, summarised.EntryFee);
+            Assert.Equal(1m, summarised.Rake);
+            Assert.Equal(3, summarised.NumPlayers);
+            Assert.Equal(30m, summarised.TotalPrizePool);
+            Assert.Equal(Eastern(2009, 3, 8, 20, 0, 0, -4), summarised.Started);
+            Assert.Equal(Eastern(2009, 3, 8, 20, 45, 10, -4), summarised.Ended);
+        }
+
+        [Fact]
+        public void FilesAlreadyImportedOrOfAnotherFormatAreReported()
+        {
+            Assert.True(Import(NewImporter(), "ps_summary.txt"));
+            Assert.False(Import(NewImporter(), "ps_summary.txt"));
+            Assert.False(Import(NewImporter(), "other.txt"));
+
+            Assert.Equal(new[] { ImportSummaryObject.ImportStatusType.Success, ImportSummaryObject.ImportStatusType.AlreadyImported,
+                ImportSummaryObject.ImportStatusType.UnknownSite }, summaries.Select(s => s.Status));
+        }
+
+        [Fact]
+        public void AutoImportStopsAtTheTrialLimit()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.Copy(Data("ps_cash.txt"), Path.Combine(folder, "ps_cash.txt"));
+            File.Copy(Data("ps_tourney.txt"), Path.Combine(folder, "ps_tourney.txt"));
+            Tracker.BLL.Site stars = Tracker.BLL.Site.Create((int)Controllers.Site.SiteDefs.PokerStars);
+            stars.AutoImport = true;
+            stars.ImportFolder = folder;
+            Assert.True(stars.Save());
+
+            // The trial allows 2 hands: the first file (3 or 2 hands) uses them up and the other
+            // file is left alone.
+            BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            int numHandsImported = 0;
+            Assert.Equal(1, NewImporter().PerformAutoImport(worker, false, 2, ref numHandsImported));
+
+            Assert.Equal(2, numHandsImported);
+            Assert.Equal(ImportSummaryObject.ImportStatusType.NumTrialHandsExceeded, Assert.Single(summaries).Status);
+            Assert.Equal(2, HandCollection.Create(false, false, false).Count);
+        }
+
+        [Fact]
+        public void ReplayerParsesOneHandWithoutSaving()
+        {
+            string text = string.Join("\n", File.ReadAllLines(Data("ps_cash.txt")).Take(25));
+
+            Hand hand = NewImporter().PerformImportWithoutSave(text);
+
+            Assert.Equal("100000001", hand.Identifier);
+            Assert.Equal(3, hand.Players.Count);
+            Assert.Equal(7m, hand.Players.Find("Alice").Profit);
+            Assert.Equal(-6m, hand.Players.Find("Hero").Profit);
+            Assert.Equal(13m, hand.TotalPot);
+            Assert.Empty(HandCollection.Create(false, false, false));
+        }
+    }
+}
