@@ -44,10 +44,11 @@ namespace Tracker.Tests
             return importer;
         }
 
-        private static bool Import(HandImporter importer, string name)
+        /// <summary>Imports one file with an importer of its own, as the import dialog does.</summary>
+        private bool Import(string name)
         {
             int numHandsImported = 0;
-            return importer.PerformImport(Data(name), true, 500, ref numHandsImported);
+            return NewImporter().PerformImport(Data(name), true, 500, ref numHandsImported);
         }
 
         /// <summary>A US Eastern wall-clock time (offset -5, or -4 in summer) as local time.</summary>
@@ -59,13 +60,13 @@ namespace Tracker.Tests
         [Fact]
         public void PokerStarsCashHandsAreStored()
         {
-            Assert.True(Import(NewImporter(), "ps_cash.txt"));
+            Assert.True(Import("ps_cash.txt"));
             ImportSummaryObject summary = Assert.Single(summaries);
             Assert.Equal(ImportSummaryObject.ImportStatusType.Success, summary.Status);
             Assert.Equal(3, summary.NumHands);
 
             // $1/$2 blinds; the three hands share one session.
-            Session session = Assert.Single(SessionCollection.Create(true, true));
+            Session session = Assert.Single(SessionCollection.Create(true, true).Cast<Session>());
             Assert.Equal(1m, session.SmallBlind);
             Assert.Equal(2m, session.BigBlind);
             Assert.Equal(3, session.HandsPlayed);
@@ -82,11 +83,9 @@ namespace Tracker.Tests
 
             // The second hand: Hero moves all in, Bob calls all in for less and loses.
             Hand hand = Hand.CreateByIdentifier("100000002");
-            hand.PopulatePlayers();
+            Assert.Equal(300m, hand.TotalPot);
+            Assert.Equal(1m, hand.Rake);
             hand.PopulateEvents();
-            Assert.Equal(150m, hand.Players.Find("Hero").Profit);
-            Assert.Equal(-149m, hand.Players.Find("Bob").Profit);
-            Assert.Equal(-2m, hand.Players.Find("Alice").Profit);
             int bobID = Player.Create("Bob").PlayerID;
             Assert.Contains(hand.Events.Cast<HandEvent>(), e => e.PlayerID == bobID
                 && e.EventTypeID == (int)HistoryParserBase.UpdateEvent.PlayerCallAllIn && e.Amount == 143m);
@@ -98,9 +97,8 @@ namespace Tracker.Tests
         [Fact]
         public void PokerStarsTournamentHandsAndSummaryAreStored()
         {
-            HandImporter importer = NewImporter();
-            Assert.True(Import(importer, "ps_tourney.txt"));
-            Assert.True(Import(importer, "ps_summary.txt"));
+            Assert.True(Import("ps_tourney.txt"));
+            Assert.True(Import("ps_summary.txt"));
             Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
 
             Tournament tournament = Tournament.Create("300000001");
@@ -113,11 +111,13 @@ namespace Tracker.Tests
             Assert.Equal(new[] { 1, 2 }, TournamentStageCollection.Create(tournament.TournamentID).Cast<TournamentStage>().Select(s => s.LevelNo).OrderBy(l => l));
 
             // The hand header's time has no bracketed part.
-            Hand first = Hand.CreateByIdentifier("200000001");
-            Assert.Equal(Eastern(2009, 5, 8, 12, 55, 3, -4), first.StartTime);
-            first.PopulatePlayers();
-            Assert.Equal(60m, first.Players.Find("Hero").Profit);
-            Assert.Equal(-60m, first.Players.Find("Carol").Profit);
+            Assert.Equal(Eastern(2009, 5, 8, 12, 55, 3, -4), Hand.CreateByIdentifier("200000001").StartTime);
+            Session session = Session.CreateByTournament(tournament.TournamentID);
+            Assert.Equal(2, session.HandsPlayed);
+            session.PopulatePlayers();
+            Assert.Equal(1440m, session.Players.Find("Alice").Profit);
+            Assert.Equal(60m, session.Players.Find("Hero").Profit);
+            Assert.Equal(-1500m, session.Players.Find("Carol").Profit);
 
             TournamentPlayerCollection players = TournamentPlayerCollection.CreateByTournament(tournament.TournamentID);
             Assert.Equal(1, players.Find("Alice").Placed);
@@ -130,10 +130,9 @@ namespace Tracker.Tests
         [Fact]
         public void FullTiltHandsAndSummaryAreStored()
         {
-            HandImporter importer = NewImporter();
-            Assert.True(Import(importer, "ps_cash.txt"));
-            Assert.True(Import(importer, "ft_cash.txt"));
-            Assert.True(Import(importer, "ft_summary.txt"));
+            Assert.True(Import("ps_cash.txt"));
+            Assert.True(Import("ft_cash.txt"));
+            Assert.True(Import("ft_summary.txt"));
             Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
             Assert.Equal(2, summaries[1].NumHands);
 
@@ -142,10 +141,11 @@ namespace Tracker.Tests
             Assert.Equal(new[] { (int)Controllers.Site.SiteDefs.FullTilt, (int)Controllers.Site.SiteDefs.PokerStars },
                 PlayerSiteCollection.Create(heroID).Cast<PlayerSite>().Select(s => s.SiteID).OrderBy(id => id));
 
-            Hand cash = Hand.CreateByIdentifier("400000001");
+            Session cash = Session.Create(Hand.CreateByIdentifier("400000001").SessionID);
+            Assert.Equal((int)Controllers.Site.SiteDefs.FullTilt, cash.SiteID);
             Assert.Equal(0.5m, cash.SmallBlind);
             Assert.Equal(1m, cash.BigBlind);
-            Assert.Equal(Eastern(2009, 1, 31, 21, 5, 0, -5), cash.StartTime);
+            Assert.Equal(Eastern(2009, 1, 31, 21, 5, 0, -5), cash.Started);
             cash.PopulatePlayers();
             Assert.Equal(10.5m, cash.Players.Find("Hero").Profit);
             Assert.Equal(0.5m, cash.Players.Find("Hero").Rake);
@@ -171,12 +171,12 @@ namespace Tracker.Tests
         [Fact]
         public void FilesAlreadyImportedOrOfAnotherFormatAreReported()
         {
-            Assert.True(Import(NewImporter(), "ps_summary.txt"));
-            Assert.False(Import(NewImporter(), "ps_summary.txt"));
-            Assert.False(Import(NewImporter(), "other.txt"));
+            Assert.True(Import("ps_summary.txt"));
+            Assert.False(Import("ps_summary.txt"));
+            Assert.False(Import("other.txt"));
 
             Assert.Equal(new[] { ImportSummaryObject.ImportStatusType.Success, ImportSummaryObject.ImportStatusType.AlreadyImported,
-                ImportSummaryObject.ImportStatusType.UnknownSite }, summaries.Select(s => s.Status));
+                ImportSummaryObject.ImportStatusType.UnknownSite }, summaries.Select(s => s.Status).ToArray());
         }
 
         [Fact]
