@@ -2086,20 +2086,12 @@ BEGIN
             :P_GTID, :P_RTID, :P_OID)
         GROUP BY 1, 2, 3
         INTO :KEYID, :KEYSB, :KEYBB,
-            :CASHPROFIT, :CHIPPROFIT, :RAKE,
-            :NUMHANDS, :BBPROFIT,
-            :VPIP, :RPF, :WSD,
-            :WSDWON, :WOSDWON,
-            :WSDCASHPROFIT, :WSDCHIPPROFIT,
-            :WOSDCASHPROFIT, :WOSDCHIPPROFIT,
-            :SAWFLOP, :THREEBET,
-            :THREEBETFOLD,
-            :FOURBET, :FOURBETFOLD,
-            :STEALATTEMPT, :STEALSUCCESS,
-            :ALLIN, :ALLINSUCCESS,
-            :CHECKRAISE,
-            :POSTFLOPAGGRESSION, :POSTFLOPAGGRESSIONFREQ,
-            :COLDCALL, :LIMP,
+            :CASHPROFIT, :CHIPPROFIT, :RAKE, :NUMHANDS, :BBPROFIT,
+            :VPIP, :RPF, :WSD, :WSDWON, :WOSDWON,
+            :WSDCASHPROFIT, :WSDCHIPPROFIT, :WOSDCASHPROFIT, :WOSDCHIPPROFIT,
+            :SAWFLOP, :THREEBET, :THREEBETFOLD, :FOURBET, :FOURBETFOLD,
+            :STEALATTEMPT, :STEALSUCCESS, :ALLIN, :ALLINSUCCESS, :CHECKRAISE,
+            :POSTFLOPAGGRESSION, :POSTFLOPAGGRESSIONFREQ, :COLDCALL, :LIMP,
             :CALLCOUNT, :BETORRAISECOUNT, :TOTALACTIONSCOUNT
     DO SUSPEND;
 END^
@@ -2505,8 +2497,10 @@ BEGIN
     DO SUSPEND;
 END^
 
-/* PlayerStats (no caller in the program): the player's profit, hands, profit in big blinds, VPIP
-   and RPF between the dates (NULL: open). */
+/* PlayerStats */
+
+/* No caller in the program: the player's profit, hands, profit in big blinds, VPIP and RPF
+   between the dates (NULL: open). */
 CREATE PROCEDURE PLAYERSTATSGET (P_PID INTEGER, P_SD TIMESTAMP, P_ED TIMESTAMP)
 RETURNS (PROFIT NUMERIC(18,4), NUMHANDS INTEGER, BBPROFIT NUMERIC(18,4), VPIP DOUBLE PRECISION,
     RPF DOUBLE PRECISION)
@@ -2983,9 +2977,11 @@ BEGIN
     DO SUSPEND;
 END^
 
-/* TournamentStats: one row summing the tournaments TOURNAMENTPLAYERGETBYPLAYER lists: entries,
-   wins (placed first), best place, entry fees and rake paid, winnings, bounties won;
-   CompleteStats: each has its summary loaded (places and winnings come from the summaries). */
+/* TournamentStats */
+
+/* One row summing the tournaments TOURNAMENTPLAYERGETBYPLAYER lists: entries, wins (placed
+   first), best place, entry fees and rake paid, winnings, bounties won; CompleteStats: each has
+   its summary loaded (places and winnings come from the summaries). */
 CREATE PROCEDURE TOURNAMENTSTATSGET (P_PID INTEGER, P_SD TIMESTAMP, P_ED TIMESTAMP, P_SID INTEGER,
     P_GTID INTEGER, P_RTID INTEGER, P_OID INTEGER)
 RETURNS (NUMENTERED INTEGER, NUMWON INTEGER, BESTFINISH INTEGER, STAKEPAID NUMERIC(18,4),
