@@ -199,7 +199,7 @@ namespace GUIComponents
 			// If the orientation is now set to facing down.
 			// This is the only case when we need to redraw the 
 			// card immediately 
-			if(orientation == CardsDisplay.CardOrientation.FacingDown)
+			if(orientation == CardsDisplay.CardOrientation.FaceDown)
 			{ 
 				// Retrieve the index of the turned over card image
  				cardDisplayBox.Tag = cardImagesList.Images[TurnedOverCardIndex];	

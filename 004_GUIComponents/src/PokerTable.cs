@@ -483,7 +483,7 @@ namespace GUIComponents
 				//blank cards we shouldn't consider in calculating hands
 				switch (currentStage)
 				{
-					case HistoryParserBase.TableStage.Preflop:
+					case HistoryParserBase.TableStage.PreFlop:
 						for (int i=0; i < 5; i++) 
 						{
 							cardsToConsider[i] = -1;
@@ -549,7 +549,7 @@ namespace GUIComponents
 					decimal potAmount = (thisEvent.Amount != null) ? GetMainPotAmount(thisEvent) : 0;
 					switch ((HistoryParserBase.UpdateEvent) thisEventType.EventTypeID)
 					{							
-						case HistoryParserBase.UpdateEvent.Wins:		
+						case HistoryParserBase.UpdateEvent.PotWinnings:		
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack += (decimal) thisEvent.Amount;
@@ -579,7 +579,7 @@ namespace GUIComponents
 								}
 							}													
 							break;
-						case HistoryParserBase.UpdateEvent.Returns:					
+						case HistoryParserBase.UpdateEvent.ReturnBet:					
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack += (decimal) thisEvent.Amount;
@@ -609,7 +609,7 @@ namespace GUIComponents
 								}
 							}																			
 							break;
-						case HistoryParserBase.UpdateEvent.Mucks:		
+						case HistoryParserBase.UpdateEvent.PlayerFold:		
 							if (!undoEvent)
 							{
 								// NotPresent removes the player from the equity calculation. Undo
@@ -634,8 +634,8 @@ namespace GUIComponents
 							}
 							UpdateEquities((HistoryParserBase.TableStage) thisEvent.StageTypeID);
 							break;
-						case HistoryParserBase.UpdateEvent.Calls:
-						case HistoryParserBase.UpdateEvent.CallsAllIn:
+						case HistoryParserBase.UpdateEvent.PlayerCall:
+						case HistoryParserBase.UpdateEvent.PlayerCallAllIn:
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack -= potAmount;
@@ -649,7 +649,7 @@ namespace GUIComponents
 								this.TotalStackIncPots -= (decimal) thisEvent.Amount;
 							}
 							break;
-						case HistoryParserBase.UpdateEvent.Bets:
+						case HistoryParserBase.UpdateEvent.PlayerBet:
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack -= potAmount;
@@ -663,8 +663,8 @@ namespace GUIComponents
 								this.TotalStackIncPots -= (decimal) thisEvent.Amount;
 							}
 							break;
-						case HistoryParserBase.UpdateEvent.Raises:
-						case HistoryParserBase.UpdateEvent.RaisesAllIn:
+						case HistoryParserBase.UpdateEvent.PlayerRaise:
+						case HistoryParserBase.UpdateEvent.PlayerRaiseAllIn:
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack -= potAmount;
@@ -681,7 +681,7 @@ namespace GUIComponents
 						// This one event type deals the flop, turn and river. The event's stage
 						// picks which board slots to fill, and any other stage falls back to slots
 						// 0 to 2.
-						case HistoryParserBase.UpdateEvent.DealsFlop:
+						case HistoryParserBase.UpdateEvent.DealTableCards:
 							// display cards
 							int startCard;
 							int endCard;
@@ -889,18 +889,19 @@ namespace GUIComponents
 		}
 		/// <summary>
 		/// Rake is charged only when the session's GameTypeID is 1 and the event is past preflop;
-		/// otherwise both rake figures are cleared. This needs mySession and _thisRakeStructure,
-		/// which only the PokerHand setter assigns. A zero Frequency throws DivideByZeroException.
+		/// otherwise both rake figures are cleared. Only the PokerHand setter assigns mySession and
+		/// _thisRakeStructure, so a hand loaded from text, or one with no matching rake structure,
+		/// is replayed without rake. A zero Frequency throws DivideByZeroException.
 		/// </summary>
 		private void ApplyRakeDeductions(HandEvent thisEvent, bool undoEvent)
 		{
 			// look up rake structure
-			if (mySession.GameTypeID == 1 && thisEvent.StageTypeID != (int) HistoryParserBase.TableStage.Preflop)
+			if (mySession != null && _thisRakeStructure != null && mySession.GameTypeID == 1 && thisEvent.StageTypeID != (int) HistoryParserBase.TableStage.PreFlop)
 			{				
 				decimal noPostFlops = 0;
 				decimal total = 0;
 
-				if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.Wins)
+				if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.PotWinnings)
 				{
 					noPostFlops = this.TotalStackIncPots / _thisRakeStructure.Frequency;
 					// Rake is the number of Frequency units times RakeAmt, capped by MaxRake and
@@ -910,7 +911,7 @@ namespace GUIComponents
 					total = System.Math.Min(noPostFlops*_thisRakeStructure.RakeAmt, System.Math.Min(_thisRakeStructure.MaxRake,_hand.Rake));
 					this.RakePaid = System.Math.Round(total-(decimal)0.005,2,MidpointRounding.AwayFromZero);
 				}
-				if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.Wins)
+				if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.PotWinnings)
 				{
 					noPostFlops = System.Math.Min(this.Stack,this._hand.MainPotAmt) / _thisRakeStructure.Frequency;
 					total = System.Math.Min(noPostFlops*_thisRakeStructure.RakeAmt, System.Math.Min(_thisRakeStructure.MaxRake,_hand.Rake));
@@ -923,7 +924,7 @@ namespace GUIComponents
 
 				foreach (PotDisplay potDisplay in _sidePots)
 				{
-					if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.Wins)
+					if (thisEvent.EventTypeID != (int) HistoryParserBase.UpdateEvent.PotWinnings)
 					{
 						if (potDisplay.Pot != null)
 						{							
@@ -1050,7 +1051,7 @@ namespace GUIComponents
 			_eventTypes = EventTypeCollection.Create();			
 			ShowPlayerControls();
 			PositionControls();
-			UpdateEquities(HistoryParserBase.TableStage.Preflop);			
+			UpdateEquities(HistoryParserBase.TableStage.PreFlop);			
 		}
 		private void ShowPlayerControls()
 		{
