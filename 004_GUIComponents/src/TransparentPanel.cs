@@ -13,6 +13,7 @@ namespace GUIComponents
 		private Image _image;
 		private string _playerName;
 		private decimal _stack;
+		private bool _painting;
 
 		public TransparentPanel()
 		{
@@ -38,11 +39,30 @@ namespace GUIComponents
 		}
 
 		/// <summary>
-		/// Paints the panel again with its current image, name and stack.
+		/// Paints the panel again with its current image, name and stack, so that a repainted
+		/// parent shows through it. The parent paints itself under the panel while the panel
+		/// paints its transparent background; a call from there is skipped, or the two would
+		/// repaint each other without end.
 		/// </summary>
 		public void Redraw()
 		{
-			Invalidate();
+			if (!_painting)
+			{
+				Invalidate();
+			}
+		}
+
+		protected override void OnPaintBackground(PaintEventArgs e)
+		{
+			_painting = true;
+			try
+			{
+				base.OnPaintBackground(e);
+			}
+			finally
+			{
+				_painting = false;
+			}
 		}
 
 		/// <summary>
