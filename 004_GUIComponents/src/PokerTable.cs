@@ -650,6 +650,9 @@ namespace GUIComponents
 							}
 							break;
 						case HistoryParserBase.UpdateEvent.PlayerBet:
+						case HistoryParserBase.UpdateEvent.PlayerBetAllIn:
+						case HistoryParserBase.UpdateEvent.BlindsPosted:
+						case HistoryParserBase.UpdateEvent.AntePosted:
 							if (!undoEvent)
 							{
 								thisPlayerControl.Stack -= potAmount;
