@@ -71,7 +71,7 @@ namespace EquityCalculator {
             // selectedCards
             // 
             this.selectedCards.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.selectedCards.DisplayType = GUIComponents.CardsDisplay.CardDisplayType.CardValueAndSuit;
+            this.selectedCards.DisplayType = GUIComponents.CardsDisplay.CardDisplayType.RemovableCards;
             this.selectedCards.GapBetweenCards = new System.Drawing.Size(5, 0);
             this.selectedCards.Location = new System.Drawing.Point(205, 269);
             this.selectedCards.Name = "selectedCards";
@@ -92,7 +92,7 @@ namespace EquityCalculator {
             // 
             // cardsSelector
             // 
-            this.cardsSelector.DisplayType = GUIComponents.CardsDisplay.CardDisplayType.CardImage;
+            this.cardsSelector.DisplayType = GUIComponents.CardsDisplay.CardDisplayType.SelectionControl;
             this.cardsSelector.GapBetweenCards = new System.Drawing.Size(0, 0);
             this.cardsSelector.Location = new System.Drawing.Point(6, 4);
             this.cardsSelector.Name = "cardsSelector";

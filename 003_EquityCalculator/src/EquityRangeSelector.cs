@@ -91,7 +91,7 @@ namespace EquityCalculator
                 // A value of -1 marks an empty slot. IsCardAlreadySelected and btnClose_Click both
                 // depend on this marker.
                 selectedCards.SetCardValue(i, -1);
-                selectedCards.SetCardOrientation(i, CardsDisplay.CardOrientation.Empty);
+                selectedCards.SetCardOrientation(i, CardsDisplay.CardOrientation.NotPresent);
             }
             selectedCards.NumCards = numCards;
 
@@ -260,7 +260,7 @@ namespace EquityCalculator
                 if (!IsCardAlreadySelected(cardValue))
                 {
                     selectedCards.SetCardValue(nextSelIndex, cardValue);
-                    selectedCards.SetCardOrientation(nextSelIndex, CardsDisplay.CardOrientation.FaceUp);
+                    selectedCards.SetCardOrientation(nextSelIndex, CardsDisplay.CardOrientation.Showing);
                     // The index stops at the last slot and does not run past it.
                     if (nextSelIndex < numCards - 1)
                     {
@@ -277,7 +277,7 @@ namespace EquityCalculator
         private bool selectedCards_CardSelected(int cardValue)
         {
             // A card clicked in the selected row is shown face up again in the deck.
-            cardsSelector.SetCardOrientationByValue(cardValue, CardsDisplay.CardOrientation.FaceUp);
+            cardsSelector.SetCardOrientationByValue(cardValue, CardsDisplay.CardOrientation.Showing);
             int numCards = selectType == RangeSelectType.HoleCards ? 2 : 5; 
             if (selectedCards.NumUsedCards < numCards - 1)
             {
@@ -293,11 +293,11 @@ namespace EquityCalculator
             int numCards = selectType == RangeSelectType.HoleCards ? 2 : 5;
             for (int i = 0; i < numCards; i++)
             {
-                selectedCards.SetCardOrientation(i, CardsDisplay.CardOrientation.Empty);
+                selectedCards.SetCardOrientation(i, CardsDisplay.CardOrientation.NotPresent);
                 selectedCards.SetCardValue(i, -1);
             }
             // Restore in the cards selectors, too
-            cardsSelector.SetAllCardsOrientation(CardsDisplay.CardOrientation.FaceUp);
+            cardsSelector.SetAllCardsOrientation(CardsDisplay.CardOrientation.Showing);
             nextSelIndex = 0;
         }
 
