@@ -224,6 +224,9 @@ namespace RennoRex
 			dataWindow.SaveUIState();
 			dataWindow.SaveOLVStates();
 			dockPanel.SaveAsXml(Constants.GetDockLayoutFile());
+			// Closing the pooled connections here lets the process end: under Mono the client's
+			// own clean-up at process exit waits forever while the pool still holds connections.
+			FbConnection.ClearAllPools();
 		}
 	}
 }
