@@ -131,6 +131,24 @@ namespace Tracker.Tests
         }
 
         [Fact]
+        public void DatabaseIsCreatedFromTheTemplateAndResetToIt()
+        {
+            // The program starts in its own folder, next to the template Tracker.GDB.
+            string home = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
+            Directory.CreateDirectory(Constants.GetAppDataPath());
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(RennoRexTests).Assembly.Location));
+            DatabaseInitialisation.InitDatabase();
+            string file = Tracker.DAL.DataAccessBase.GetDefaultDatabaseFilename();
+            Assert.True(File.Exists(file));
+
+            File.WriteAllText(file, "damaged");
+            DatabaseInitialisation.ResetDatabase();
+            DatabaseInitialisation.InitDatabase();
+            Assert.Equal(1, Tracker.BLL.Application.Create().DBVersion);
+        }
+
+        [Fact]
         public void FeedbackIsStoredAndActivationRefusedByTheServiceStandIn()
         {
             string feedbackFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
