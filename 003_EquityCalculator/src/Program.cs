@@ -15,6 +15,9 @@ namespace EquityCalculator
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new MainForm());
+			// The pooled connections are closed before the process ends: under Mono, the client's own
+			// clean-up at exit never returns.
+			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
 		}
 	}
 }
