@@ -161,8 +161,8 @@ namespace RennoRex
 
 						if (_statsCol != null)
 						{
-							// Sessions are read from the last index down to 0, so the collection
-							// is assumed to hold the newest session first; the curve then runs
+							// Sessions are read from the last index down to 0; the collection
+							// holds the newest session first (SESSIONSTATSGET), so the curve runs
 							// from oldest to newest.
 							for(int i = _statsCol.Count - 1; i >= 0 ; i--)
 							{

@@ -143,13 +143,14 @@ namespace Tracker.Tests
             AssertSameRows(StakeStatsCollection.Create(hero, From, To, -1, -1, -1, -1), StakeStatsCollection.Create(hero, From, To, -1, -1, shortHanded, -1));
             AssertSameRows(SiteStatsCollection.Create(hero, From, To, -1, -1, -1, -1), SiteStatsCollection.Create(hero, From, To, -1, -1, shortHanded, -1));
 
-            Assert.Equal(new[] { 3, 2 }, sessions.Select(s => s.NumHands));
-            Assert.Equal(new[] { 17m, -1.5m }, sessions.Select(s => s.CashProfit));
-            Assert.Equal(new[] { 8.5m, -3m }, sessions.Select(s => s.BBProfit));
-            Assert.Equal(200.0 / 3, sessions[0].VPIP, 9);
-            Assert.Equal(50, sessions[1].RPF);
-            Assert.Equal(new[] { 1m, 0m }, sessions.Select(s => s.Rake));
-            Assert.Equal(new[] { 1m, 0.25m }, sessions.Select(s => s.SmallBlind));
+            // Newest session first, as the stats history graph reads them.
+            Assert.Equal(new[] { 2, 3 }, sessions.Select(s => s.NumHands));
+            Assert.Equal(new[] { -1.5m, 17m }, sessions.Select(s => s.CashProfit));
+            Assert.Equal(new[] { -3m, 8.5m }, sessions.Select(s => s.BBProfit));
+            Assert.Equal(200.0 / 3, sessions[1].VPIP, 9);
+            Assert.Equal(50, sessions[0].RPF);
+            Assert.Equal(new[] { 0m, 1m }, sessions.Select(s => s.Rake));
+            Assert.Equal(new[] { 0.25m, 1m }, sessions.Select(s => s.SmallBlind));
 
             SiteStats site = Assert.Single(SiteStatsCollection.Create(hero, From, To, -1, -1, -1, -1));
             Assert.Equal("PokerStars", site.SiteName);
