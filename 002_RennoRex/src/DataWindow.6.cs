@@ -501,12 +501,13 @@ namespace RennoRex
         private void LoadWinningsGraph(DateTime startDate, DateTime endDate, int siteID, int gameTypeID, int ringTypeID, int opponentID, Options.XAxisType xAxisType, Options.YAxisType yAxisType)
         {
             // gameTypeID is tested as a bit flag: -1 means all types, and bit 1 selects cash
-            // games; only then are cash hands reloaded, always with game type 1. Otherwise
-            // myProfitCol keeps whatever an earlier call loaded.
+            // games; only then are cash hands loaded, always with game type 1. Otherwise there
+            // are none.
             if (gameTypeID == -1 || (gameTypeID & 1) > 0)
             {
                 myProfitCol = HandPlayerCollection.CreateByPlayer(myPlayer.PlayerID, startDate, endDate, siteID, 1, ringTypeID, opponentID);
             }
+            else myProfitCol = null;
             TournamentPlayerCollection tournyProfitCol = TournamentPlayerCollection.CreateByPlayer(myPlayer.PlayerID, startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
             GraphPane graphPane = InitialiseWinningsGraph(xAxisType, yAxisType);
 
@@ -524,19 +525,15 @@ namespace RennoRex
             // Calculate Cash Game Totals
             if (myProfitCol != null && myProfitCol.Count > 0)
             {
-                // Seeded from the first row so the first hand is not treated as a session change.
-                int currentSessionID = ((HandPlayer)myProfitCol[0]).SessionID;
-
                 for (int i = 0; i < myProfitCol.Count; i++)
                 {
                     HandPlayer handPlayer = (HandPlayer)myProfitCol[i];
 
                     if (handPlayer.GameTypeID == 1) // cash
                     {
-                        // A hand ends a session when the next row's session differs, but this
-                        // compares against the previous row's session, so the flag marks the first
-                        // hand of a new session, and the last hand of the whole list.
-                        bool endOfSessionProfit = (handPlayer.SessionID != currentSessionID || i == myProfitCol.Count - 1) ? true : false;
+                        // A hand ends a session when the next row's session differs, and the last
+                        // hand of the whole list ends one too.
+                        bool endOfSessionProfit = (i == myProfitCol.Count - 1 || ((HandPlayer)myProfitCol[i + 1]).SessionID != handPlayer.SessionID) ? true : false;
                         string cgDetails = "Cash Game\n";
                         cgDetails = cgDetails + "SB : $" + handPlayer.SmallBlindAmount.ToString("n2");
                         cgDetails = cgDetails + " BB : $" + handPlayer.BigBlindAmount.ToString("n2");
@@ -591,9 +588,6 @@ namespace RennoRex
                         wosdProfit.IsEndOfSession = endOfSessionProfit;
                         tpcWOSDProfit.Add(wosdProfit);
                     }
-                    // Updated for every row, cash or not, so a non-cash row between cash hands
-                    // still counts as a session boundary check.
-                    currentSessionID = handPlayer.SessionID;
                 }
             }
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -103,6 +104,14 @@ namespace Tracker.Tests
                     numHands += stats.NumHands;
                 Assert.Equal(5, numHands);
 
+                // The session marks sit on each session's last hand (hands 3 and 5).
+                ZedGraph.ZedGraphControl graph = dataWindow.GetWinningsGraph();
+                Assert.Equal(new[] { 3.0, 5.0 }, ((ZedGraph.PointPairList)graph.GraphPane.CurveList["Hero Total(sym only)"].Points).Select(p => p.X));
+                // The stats history graph starts with the oldest session (3 hands).
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Label>(dataWindow, "lblHSVPIPHeading"), new object[] { EventArgs.Empty });
+                using (StatsGraphPopup popup = Field<StatsGraphPopup>(dataWindow, "sgPopup"))
+                    Assert.Equal(3.0, Field<ZedGraph.ZedGraphControl>(popup, "zgStats").GraphPane.CurveList[0].Points[0].X);
+
                 string pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
                 PDFReport report = new PDFReport();
                 report.WinningsGraph = dataWindow.GetWinningsGraph();
@@ -110,6 +119,11 @@ namespace Tracker.Tests
                 report.PositionsList = dataWindow.GetOLVControl(DataWindow.OLVType.Positions);
                 report.CreatePDF(pdf);
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+
+                // Game type Tournament: no cash hands, so no curves (there are no tournaments).
+                dataWindow.Options.FltGameTypeID = 2;
+                dataWindow.UpdateDisplayedData();
+                Assert.Empty(graph.GraphPane.CurveList);
             }
         }
 
