@@ -180,6 +180,33 @@ namespace Tracker.Tests
         }
 
         [Fact]
+        public void StoredHandsInAnotherFileAreSkippedAndNewOnesStored()
+        {
+            Assert.True(Import("ps_cash.txt"));
+            int oldID = Hand.CreateByIdentifier("100000002").HandID;
+            string oldHistory = HandHistory.Create(oldID).HistoryText;
+
+            // A copy under another name, with a fourth hand: the third one again, a minute later.
+            string text = File.ReadAllText(Data("ps_cash.txt"));
+            string fourth = text.Substring(text.IndexOf("PokerStars Game #100000003")).Replace("#100000003", "#100000004").Replace("9:25:31", "9:26:31");
+            string copy = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), "ps_cash copy.txt");
+            File.WriteAllText(copy, text + "\n\n\n" + fourth);
+            int numHandsImported = 0;
+            Assert.True(NewImporter().PerformImport(copy, true, 500, ref numHandsImported));
+
+            Assert.Equal(ImportSummaryObject.ImportStatusType.Success, summaries[1].Status);
+            Assert.NotNull(ProcessedFilesCollection.Create().Find(copy));
+            Assert.Equal(4, HandCollection.Create(false, false, false).Count);
+            Assert.Equal(3, PlayerCollection.Create().Count);
+            Assert.Equal(3, HandPlayerCollection.Create(oldID).Count);
+            Session session = Assert.Single(SessionCollection.Create(true, false).Cast<Session>());
+            Assert.Equal(4, session.HandsPlayed);
+            Assert.Equal(150m, session.Players.Find("Hero").Profit);
+            Assert.Equal(oldHistory, HandHistory.Create(oldID).HistoryText);
+            Assert.StartsWith("PokerStars Game #100000004:", HandHistory.Create(Hand.CreateByIdentifier("100000004").HandID).HistoryText);
+        }
+
+        [Fact]
         public void AutoImportStopsAtTheTrialLimit()
         {
             string folder = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));

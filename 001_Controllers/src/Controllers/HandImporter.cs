@@ -571,7 +571,7 @@ namespace Controllers
                                 isNewSession = true;
                             }
                             // For a new hand this Add and the one after the if/else both run, so
-                            // the hand appears twice in Hands. SaveAllData then saves it twice.
+                            // the hand appears twice in Hands. SaveAllData saves it at its first entry.
                             mySession.Hands.Add(myCurrentHand);
                             alreadyProcessedHand = false;
                         }
@@ -628,7 +628,7 @@ namespace Controllers
                             }
                         }
 
-                        if (theGameType == Site.GameTypes.Tournament)
+                        if (theGameType == Site.GameTypes.Tournament && !alreadyProcessedHand)
                         {
                             // A new stage record is started whenever the tournament, stage number
                             // or level number differs from the last hand's.
@@ -2132,6 +2132,10 @@ namespace Controllers
             // Add the myCurrentHand to our collection and save our current data
             foreach (Hand h in mySession.Hands)
             {
+                // A hand loaded from the database (or saved earlier in this loop) is already stored
+                // with its history, players, pots and events.
+                if (!h.IsNew)
+                    continue;
                 h.SessionID = mySession.SessionID;
              
                 //Store the stage so we can do stage by stage reporting!
