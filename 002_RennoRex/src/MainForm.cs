@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Controllers;
-using FirebirdSql.Data.FirebirdClient;
 using Tracker.BLL;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -203,7 +202,7 @@ namespace RennoRex
 			{
 				// The pooled connections keep the database file open; they are closed before the
 				// file is replaced.
-				FbConnection.ClearAllPools();
+				Tracker.DAL.DataAccessBase.ClosePooledConnections(string.Empty);
 				DatabaseInitialisation.ResetDatabase();
 				RefreshWindows();
 			}
@@ -224,9 +223,6 @@ namespace RennoRex
 			dataWindow.SaveUIState();
 			dataWindow.SaveOLVStates();
 			dockPanel.SaveAsXml(Constants.GetDockLayoutFile());
-			// Closing the pooled connections here lets the process end: under Mono the client's
-			// own clean-up at process exit waits forever while the pool still holds connections.
-			FbConnection.ClearAllPools();
 		}
 	}
 }

@@ -60,6 +60,10 @@ namespace RennoRex
             // User is registered or still within the trial period
             if (isTrialVersionValid)
                 Application.Run(new MainForm());
+
+            // The pooled connections are closed before the process ends, whether or not the main
+            // window ran: the client's own clean-up at exit would detach them on thread-pool threads.
+            Tracker.DAL.DataAccessBase.ClosePooledConnections(string.Empty);
         }
 
         /// <summary>

@@ -15,9 +15,9 @@ namespace EquityCalculator
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(new MainForm());
-			// The pooled connections are closed before the process ends: under Mono, the client's own
-			// clean-up at exit never returns.
-			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
+			// The pooled connections are closed before the process ends: the client's own clean-up at
+			// exit would detach them on thread-pool threads (see DataAccessBase.ClosePooledConnections).
+			Tracker.DAL.DataAccessBase.ClosePooledConnections(DatabaseInitialisation.GetDatabaseFilename());
 		}
 	}
 }

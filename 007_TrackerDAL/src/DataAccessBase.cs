@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace Tracker.DAL
 {
@@ -34,12 +36,39 @@ namespace Tracker.DAL
 		/// </summary>
 		protected string ConnectionString
 		{
-			get
+			get { return GetConnectionString(AltDatabaseName); }
+		}
+
+		private static string GetConnectionString(string databaseName)
+		{
+			string database = databaseName == string.Empty ? GetDefaultDatabaseFilename() : Path.GetFullPath(databaseName);
+			return "ServerType=1;User=SYSDBA;Dialect=3;Charset=UTF8;ClientLibrary="
+				+ (Environment.OSVersion.Platform == PlatformID.Unix ? "libfbclient.so.2" : "fbclient.dll")
+				+ ";Database=" + database;
+		}
+
+		[DllImport("libc")]
+		private static extern IntPtr __errno_location();
+
+		/// <summary>
+		/// Closes the pooled connections to a database (the default one when the name is empty), so
+		/// that its file is released. Firebird 3.0's embedded engine never returns from the last
+		/// detach of a database when errno reads EINTR as it starts (it loops on fstat while errno
+		/// is EINTR), and under Mono FbConnection.ClearAllPools detaches on thread-pool threads,
+		/// whose errno an interrupted wait often leaves at EINTR. So the pools are cleared while an
+		/// unpooled connection keeps the database open, and that connection detaches last, on
+		/// this thread, with errno cleared.
+		/// </summary>
+		public static void ClosePooledConnections(string databaseName)
+		{
+			using (FbConnection last = new FbConnection(GetConnectionString(databaseName) + ";Pooling=false"))
 			{
-				string database = AltDatabaseName == string.Empty ? GetDefaultDatabaseFilename() : Path.GetFullPath(AltDatabaseName);
-				return "ServerType=1;User=SYSDBA;Dialect=3;Charset=UTF8;ClientLibrary="
-					+ (Environment.OSVersion.Platform == PlatformID.Unix ? "libfbclient.so.2" : "fbclient.dll")
-					+ ";Database=" + database;
+				last.Open();
+				FbConnection.ClearAllPools();
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					Marshal.WriteInt32(__errno_location(), 0);
+				}
 			}
 		}
 
