@@ -54,17 +54,17 @@ namespace Tracker.DAL
 		/// Closes the pooled connections to a database (the default one when the name is empty), so
 		/// that its file is released. Firebird 3.0's embedded engine never returns from the last
 		/// detach of a database when errno reads EINTR as it starts (it loops on fstat while errno
-		/// is EINTR), and under Mono FbConnection.ClearAllPools detaches on thread-pool threads,
-		/// whose errno an interrupted wait often leaves at EINTR. So the pools are cleared while an
-		/// unpooled connection keeps the database open, and that connection detaches last, on
-		/// this thread, with errno cleared.
+		/// is EINTR), and under Mono FbConnection.ClearPool detaches on thread-pool threads, whose
+		/// errno an interrupted wait often leaves at EINTR. So the pool is cleared while an unpooled
+		/// connection keeps the database open, and that connection detaches last, on this thread,
+		/// with errno cleared.
 		/// </summary>
 		public static void ClosePooledConnections(string databaseName)
 		{
 			using (FbConnection last = new FbConnection(GetConnectionString(databaseName) + ";Pooling=false"))
 			{
 				last.Open();
-				FbConnection.ClearAllPools();
+				FbConnection.ClearPool(new FbConnection(GetConnectionString(databaseName)));
 				if (Environment.OSVersion.Platform == PlatformID.Unix)
 				{
 					Marshal.WriteInt32(__errno_location(), 0);
