@@ -9,8 +9,8 @@ namespace Tracker.Tests
     /// <summary>
     /// Gives each test a fresh copy of the template database where the program keeps it:
     /// the application-data folder (XDG_CONFIG_HOME under Mono), folder RalroZo.
-    /// Pooled connections to earlier copies are left open: FbConnection.ClearAllPools() deadlocks
-    /// under Mono once the pool holds connections.
+    /// Pooled connections to earlier copies are left open: FbConnection.ClearAllPools() can hang
+    /// under Mono in the last detach of a database (see DataAccessBase.ClosePooledConnections).
     /// </summary>
     public static class TestDatabase
     {
