@@ -424,6 +424,8 @@ namespace RennoRex
                 {
                     graphWinnings.GraphPane.CurveList[0].IsVisible = chkTotalProfit.Checked;
                     graphWinnings.GraphPane.CurveList[1].IsVisible = chkTotalProfit.Checked;
+                    if (chkTotalProfit.Checked) graphWinnings.GraphPane.CurveList[0].Label.Text = graphWinnings.GraphPane.CurveList[0].Tag.ToString();
+                    else graphWinnings.GraphPane.CurveList[0].Label.Text = "";
 
                     graphWinnings.Refresh();
                 }

@@ -738,6 +738,13 @@ namespace RennoRex
                 curveForSym.Symbol.Fill = new Fill(System.Drawing.Color.Red);
                 curveForSym.Symbol.Fill.Type = FillType.Solid;
             }
+            else
+            {
+                // An empty collection still takes its pair of places, as the check boxes find each
+                // pair by its place; the two curves have no points and no legend entry.
+                graphPane.AddCurve("", new PointPairList(), curveColour).Tag = "";
+                graphPane.AddCurve("", new PointPairList(), curveColour);
+            }
          
         }
         #endregion

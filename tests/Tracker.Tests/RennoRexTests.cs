@@ -120,10 +120,24 @@ namespace Tracker.Tests
                 report.CreatePDF(pdf);
                 Assert.StartsWith("%PDF", File.ReadAllText(pdf));
 
-                // Game type Tournament: no cash hands, so no curves (there are no tournaments).
+                // Game type Tournament, all four curves ticked: no cash hands, so only the total and
+                // tournament curves have points, and the tournament box hides the tournament pair
+                // and nothing else.
+                int numTourneyHands = 0;
+                new HandImporter(null).PerformImport(Data("stats", "ps_tourney.txt"), true, 500, ref numTourneyHands);
+                new HandImporter(null).PerformImport(Data("stats", "ps_summary.txt"), true, 500, ref numTourneyHands);
+                foreach (string box in new[] { "chkWSDProfit", "chkWOSDProfit", "chkTournyProfit" })
+                    Field<CheckBox>(dataWindow, box).Checked = true;
                 dataWindow.Options.FltGameTypeID = 2;
                 dataWindow.UpdateDisplayedData();
-                Assert.Empty(graph.GraphPane.CurveList);
+                Assert.Equal(new[] { 1.0 }, ((ZedGraph.PointPairList)graph.GraphPane.CurveList["Hero Total(sym only)"].Points).Select(p => p.X));
+                Field<CheckBox>(dataWindow, "chkTournyProfit").Checked = false;
+                Assert.Equal(new[] { "Hero Total", "Hero Total(sym only)" }, graph.GraphPane.CurveList.Where(c => c.IsVisible && c.Points.Count > 0).Select(c => c.Label.Text));
+                Field<CheckBox>(dataWindow, "chkTournyProfit").Checked = true;
+                Assert.True(graph.GraphPane.CurveList["Hero Tournaments"].IsVisible);
+                // The total box takes its legend entry away with its curves.
+                Field<CheckBox>(dataWindow, "chkTotalProfit").Checked = false;
+                Assert.Equal("", graph.GraphPane.CurveList[0].Label.Text);
             }
         }
 
