@@ -58,6 +58,8 @@ namespace GUIComponents
             InitializeComponent();
             _folded = false;
             _isCurrentSelection = false;
+            // The equity box starts in line with _showEquity, which the setter's guard relies on.
+            txtEquity.Visible = !_folded && _showEquity;
 
             // add the cards to the control
             cards.AddCard(0);

@@ -1,8 +1,11 @@
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Controllers;
 using GUIComponents;
+using RennoRex;
 using Tracker.BLL;
 using Xunit;
 
@@ -77,6 +80,33 @@ namespace Tracker.Tests
             table.NavigateHandEvents(true, table.PokerHand.Events.Count);
             Assert.Equal(0m, table.Stack);
             Assert.Equal(207m, StackOf(table, "Alice"));
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void ReplayerShowsNoEquityWhileTheOptionIsOff()
+        {
+            int numHandsImported = 0;
+            Assert.True(new HandImporter(null).PerformImport(Data("ps_cash.txt"), true, 500, ref numHandsImported));
+            Options options = Options.Create(Constants.DefaultOptionsID);
+            options.HRShowEquity = false;
+            options.Save();
+
+            using (HandReplayer replayer = new HandReplayer())
+            {
+                replayer.HandIndex = Hand.CreateByIdentifier("100000001").HandID;
+                replayer.Show();
+                PokerTable table = Field<PokerTable>(replayer, "pokerTable");
+                PlayerDetails[] players = table.Controls.OfType<PlayerDetails>().Where(p => p.Visible).ToArray();
+                Assert.NotEmpty(players);
+                Assert.DoesNotContain(players, p => Field<TextBox>(p, "txtEquity").Visible);
+                table.NavigateHandEvents(true, 1);
+                Assert.DoesNotContain(players, p => Field<TextBox>(p, "txtEquity").Visible);
+            }
         }
 
         [Fact]
