@@ -1,7 +1,6 @@
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Controllers;
 using GUIComponents;
@@ -82,11 +81,6 @@ namespace Tracker.Tests
             Assert.Equal(207m, StackOf(table, "Alice"));
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void ReplayerShowsNoEquityWhileTheOptionIsOff()
         {
@@ -100,12 +94,12 @@ namespace Tracker.Tests
             {
                 replayer.HandIndex = Hand.CreateByIdentifier("100000001").HandID;
                 replayer.Show();
-                PokerTable table = Field<PokerTable>(replayer, "pokerTable");
+                PokerTable table = RennoRexTests.Field<PokerTable>(replayer, "pokerTable");
                 PlayerDetails[] players = table.Controls.OfType<PlayerDetails>().Where(p => p.Visible).ToArray();
                 Assert.NotEmpty(players);
-                Assert.DoesNotContain(players, p => Field<TextBox>(p, "txtEquity").Visible);
+                Assert.DoesNotContain(players, p => RennoRexTests.Field<TextBox>(p, "txtEquity").Visible);
                 table.NavigateHandEvents(true, 1);
-                Assert.DoesNotContain(players, p => Field<TextBox>(p, "txtEquity").Visible);
+                Assert.DoesNotContain(players, p => RennoRexTests.Field<TextBox>(p, "txtEquity").Visible);
             }
         }
 

@@ -40,7 +40,7 @@ namespace Tracker.Tests
             return Path.Combine(Path.GetDirectoryName(typeof(RennoRexTests).Assembly.Location), "data", folder, name);
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
