@@ -10,6 +10,7 @@ namespace RennoRex
     public partial class HandImportDlg : Form
     {
         ImportSummaryCollection mySummaryCollection;
+        readonly object summaryLock = new object();
         bool _isAutoImportSummary;
 
         Cursor prevCursor;
@@ -68,6 +69,7 @@ namespace RennoRex
 
         private void btnSelectParseFile_Click(object sender, EventArgs e)
         {
+            if (myBackgroundWorker.IsBusy) return;
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK)
             {
@@ -128,7 +130,7 @@ namespace RennoRex
 
             // The list is rebound on each report so rows added by ImportSummary_Update become
             // visible.
-            olvSummary.Invoke((MethodInvoker)delegate { olvSummary.SetObjects(mySummaryCollection); });
+            olvSummary.Invoke((MethodInvoker)delegate { lock (summaryLock) { olvSummary.SetObjects(mySummaryCollection); } });
         }
 
         private void myBackgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -141,7 +143,7 @@ namespace RennoRex
             myProgressBar.Visible = true;
             // The bar is left visible but reset to 0, next to the completed status.
             myProgressBar.Value = 0;
-            lblStatus.Text = "Import completed.";
+            lblStatus.Text = e.Error == null ? "Import completed." : "Import failed: " + e.Error.Message;
         }
 
         /// <summary>
@@ -150,7 +152,7 @@ namespace RennoRex
         /// </summary>
         public void ImportSummary_Update(ImportSummaryObject newSummary)
         {
-            mySummaryCollection.Add(newSummary);
+            lock (summaryLock) { mySummaryCollection.Add(newSummary); }
         }
 
         /// <summary>
