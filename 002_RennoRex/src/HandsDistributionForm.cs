@@ -363,9 +363,10 @@ namespace RennoRex
 
 			// this is a weighted average (adjusting for number of hands)
 			// adjusting for base expectation (50) and the multiplier
-			var weightedLuck = actualTotalLuck / actualTotalHands;
-			// An empty or all-zero actual collection makes weightedLuck NaN, and Convert.ToInt32
-			// then throws OverflowException. Convert.ToInt32 rounds halves to even, so 52.5 gives
+			var weightedLuck = actualTotalHands > 0 ? actualTotalLuck / actualTotalHands
+				: expectedTotalLuck / expectedTotalHands;
+			// An empty or all-zero actual collection uses the expected average, giving
+			// BaseLuckScore. Convert.ToInt32 rounds halves to even, so 52.5 gives
 			// 52. A gap beyond about ±3.33 puts the result outside the gauge's 0 to 100 range.
 			var expectedLuck = expectedTotalLuck / expectedTotalHands;
 

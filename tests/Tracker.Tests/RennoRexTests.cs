@@ -142,6 +142,18 @@ namespace Tracker.Tests
         }
 
         [Fact]
+        public void LuckometerOfAFilterWithoutHandsShowsTheBaseScore()
+        {
+            // As the lists' Luckometer item builds it, here for a database that holds no hands.
+            using (HandsDistributionForm luckometer = new HandsDistributionForm())
+            {
+                luckometer.MySklanskyStats = SklanskyStatsCollection.Create(0, new DateTime(2000, 1, 1), DateTime.Now, 0, 0, 0, 0);
+                luckometer.Show();
+                Assert.Equal((int)HandsDistributionForm.BaseLuckScore, Field<int>(luckometer, "luckValue"));
+            }
+        }
+
+        [Fact]
         public void ImportDialogListsEachFileImported()
         {
             using (HandImportDlg dialog = new HandImportDlg(null))
