@@ -193,7 +193,7 @@ namespace RennoRex
             table.SetColors(Color.Black, Color.White, Color.Gainsboro);
             table.SetBorders(Color.Black, 1, BorderType.CompleteGrid);
             table.Columns[0].SetBackgroundColor(Color.LightCyan, Color.LightBlue);
-            table.SetColumnsWidth(new int[]{20, 20});
+            table.SetColumnsWidth(Enumerable.Repeat(20, datatable.Columns.Count).ToArray());
             table.SetContentAlignment(ContentAlignment.MiddleCenter);
             PdfTablePage tablePageLeft = table.CreateTablePage(new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420));
 
