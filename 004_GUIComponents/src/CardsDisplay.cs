@@ -240,6 +240,10 @@ namespace GUIComponents
                 {
                     if(((Card)myCards[i]).CardValue == cardValue)
                     {
+                        Card removedCard = (Card)myCards[i];
+                        removedCard.CardSelected -= new Card.CardSelectedHandler(this.newCard_CardSelected);
+                        this.Controls.Remove(removedCard);
+                        removedCard.Dispose();
                         this.myCards.RemoveAt(i);
                         found = true;
                     }
