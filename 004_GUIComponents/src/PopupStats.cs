@@ -20,6 +20,9 @@ namespace GUIComponents
         (
             int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse,  int nHeightEllipse
         );
+
+        [DllImport("Gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         
         /// <summary>
         /// Width and height of the ellipse used for each rounded corner, in pixels.
@@ -54,7 +57,9 @@ namespace GUIComponents
             // Must follow InitializeComponent so Width and Height hold the designer size. Only the
             // area inside the region is drawn or gets mouse input. At 102 by 106 the region runs
             // from (0,0) to (82,86).
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width -20, this.Height -20, CurveSizeX, CurveSizeY));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, this.Width -20, this.Height -20, CurveSizeX, CurveSizeY);
+            this.Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             // SetStyle must come first, because a Form rejects a back colour with alpha below 255
             // unless this style is on.

@@ -1,9 +1,11 @@
 /*
- * Stand-in for Windows' Gdi32.dll under Mono on Linux: only CreateRoundRectRgn, the one Gdi32 call
- * the project's PopupStats makes ([DllImport("Gdi32.dll")], its result passed to Region.FromHrgn).
+ * Stand-in for Windows' Gdi32.dll under Mono on Linux: only CreateRoundRectRgn and DeleteObject, the
+ * Gdi32 calls the project's PopupStats makes ([DllImport("Gdi32.dll")]; the region it creates is
+ * passed to Region.FromHrgn and then deleted).
  * Written from that caller and the documented call: a region for the rectangle (left, top) to
  * (right, bottom) whose corners are rounded by ellipses width x height. Mono's Region.FromHrgn
- * copies a libgdiplus region, so the handle returned is one, built through the GDI+ flat API.
+ * copies a libgdiplus region, so the handle returned is one, built through the GDI+ flat API, and
+ * DeleteObject frees it.
  * Built into libGdi32.so by 004_GUIComponents/GUIComponents.csproj; Mono finds it next to the
  * assembly (it tries "libGdi32.so" for "Gdi32.dll").
  */
@@ -15,6 +17,7 @@ int GdipAddPathArcI(GpPath *path, int x, int y, int width, int height, float sta
 int GdipClosePathFigure(GpPath *path);
 int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 int GdipDeletePath(GpPath *path);
+int GdipDeleteRegion(GpRegion *region);
 
 void *CreateRoundRectRgn(int left, int top, int right, int bottom, int width, int height)
 {
@@ -32,4 +35,9 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int width, in
 	GdipCreateRegionPath(path, &region);
 	GdipDeletePath(path);
 	return region;
+}
+
+int DeleteObject(void *object)
+{
+	return GdipDeleteRegion(object) == 0;
 }
