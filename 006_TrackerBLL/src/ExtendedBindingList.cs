@@ -29,6 +29,11 @@ namespace Tracker.BLL
         private bool _isSorted;
         #endregion
 
+        public ExtendedBindingList()
+        {
+            _fullList.ListChanged += FullList_ListChanged;
+        }
+
         #region IBindingListView interface
         public void ApplySort(ListSortDescriptionCollection sorts)
         {
@@ -199,12 +204,13 @@ namespace Tracker.BLL
         }
 
         /// <summary>
-        /// No ListChanged event is raised here, unlike the other mutators.
+        /// Raises a Reset event through ApplyFilter, like the other mutators.
         /// </summary>
         public void Clear()
         {
             _fullList.Clear();
             _filteredList.Clear();
+            ApplyFilter();
         }
 
         public bool Contains(object value)
@@ -257,8 +263,9 @@ namespace Tracker.BLL
             }
             else
             {
-                // No ListChanged event is raised on this path.
+                // ApplyFilter raises the Reset event on this path.
                 this._fullList.RemoveAt(index);
+                this.ApplyFilter();
             }
         }
 
@@ -281,8 +288,9 @@ namespace Tracker.BLL
                 }
                 else
                 {
-                    // No ListChanged event is raised on this path.
+                    // ApplyFilter raises the Reset event on this path.
                     _fullList[index] = (T)value;
+                    this.ApplyFilter();
                 }
             }
         }
@@ -353,6 +361,18 @@ namespace Tracker.BLL
             }
         }
 
+        private void FullList_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged && this.ListChanged != null)
+            {
+                int index = ActiveList.IndexOf(_fullList[e.NewIndex]);
+                if (index >= 0)
+                {
+                    this.ListChanged(this, new ListChangedEventArgs(ListChangedType.ItemChanged, index, e.PropertyDescriptor));
+                }
+            }
+        }
+
         private BindingList<T> ActiveList
         {
             get
@@ -413,7 +433,8 @@ namespace Tracker.BLL
                 if (propInfo != null)
                 {
                     // Check for matching comparison value
-                    if (propInfo.GetValue(item, null).ToString() == compareValue)
+                    object propValue = propInfo.GetValue(item, null);
+                    if (propValue != null && propValue.ToString() == compareValue)
                     {
                         match = true;
                     }
