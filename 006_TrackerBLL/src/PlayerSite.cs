@@ -107,10 +107,11 @@ namespace Tracker.BLL
 				{
 					if (IsNew)
 					{
-						// IsNew is not cleared here after a successful insert.
+						// IsNew is cleared here after a successful insert.
 						if (playersite.Insert(PlayerID, SiteID))
 						{
 							saved = true;
+							IsNew = false;
 						}
 					}
 				}
