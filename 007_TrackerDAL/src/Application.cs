@@ -8,8 +8,8 @@ namespace Tracker.DAL {
 	/// </summary>
 	public class Application : DataAccessBase {
 		/// <summary>
-		/// Returns the single stored DBVersion row, or null when the procedure returns nothing or
-		/// the read fails.
+		/// Returns the single stored DBVersion row, or null when the procedure returns nothing;
+		/// read failures are rethrown with a prefixed message.
 		/// </summary>
 		public DataRow Get() {
 			if(ConnectionString == string.Empty) {
@@ -39,7 +39,9 @@ namespace Tracker.DAL {
 					break;
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception ex) {
+				throw new Exception("Application.DAL.Get - " + ex.Message, ex);
+			}
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }
@@ -54,7 +56,7 @@ namespace Tracker.DAL {
 		}
 
 		/// <summary>
-		/// Unlike the readers, failures here are rethrown with a prefixed message, so the method
+		/// Failures here are rethrown with a prefixed message, so the method
 		/// never returns false; the original stack and exception type are lost.
 		/// </summary>
 		public bool Update(int dbVersion) {
