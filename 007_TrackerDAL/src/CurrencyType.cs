@@ -13,8 +13,7 @@ namespace Tracker.DAL
     public class CurrencyType : DataAccessBase
     {
         /// <summary>
-        /// Returns all currency types. Errors while reading are swallowed and can leave the table
-        /// empty or partial.
+        /// Returns all currency types. Errors while reading are thrown to the caller.
         /// </summary>
         public DataTable Get()
         {
@@ -44,7 +43,7 @@ namespace Tracker.DAL
                     tbl.Rows.Add(row);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 if (dr != null) { dr.Close(); }
