@@ -36,8 +36,8 @@ namespace Tracker.DAL
 
             try
             {
-                // Any exception from here on is swallowed, so a failing procedure or a bad row
-                // returns the rows read so far, possibly an empty table, rather than an error.
+                // Any exception from here on is rethrown with the method name, so a failing
+                // procedure or a bad row reaches the caller as an error.
                 drReader = myCommand.ExecuteReader();
 
                 while (drReader.Read())
@@ -64,8 +64,9 @@ namespace Tracker.DAL
                     dt.Rows.Add(newRow);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("Hand.DAL.Get - " + ex.Message);
             }
             finally
             {
@@ -145,8 +146,9 @@ namespace Tracker.DAL
                     break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("Hand.DAL.GetByID - " + ex.Message);
             }
             finally
             {
@@ -164,8 +166,7 @@ namespace Tracker.DAL
                 }
             }
 
-            // No row comes back both when nothing matches and when the read failed and the error
-            // was swallowed, so null here cannot tell the two apart.
+            // No row comes back only when nothing matches; a failed read throws instead.
             if (dt.Rows.Count > 0)
             {
                 result = dt.Rows[0];
@@ -228,8 +229,9 @@ namespace Tracker.DAL
                     break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("Hand.DAL.GetByIdentifier - " + ex.Message);
             }
             finally
             {
@@ -247,7 +249,7 @@ namespace Tracker.DAL
                 }
             }
 
-            // A null result covers both "no such identifier" and a read that failed silently.
+            // A null result means "no such identifier"; a failed read throws instead.
             if (dt.Rows.Count > 0)
             {
                 result = dt.Rows[0];
@@ -308,8 +310,9 @@ namespace Tracker.DAL
                     break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("Hand.DAL.GetBySession - " + ex.Message);
             }
             finally
             {
