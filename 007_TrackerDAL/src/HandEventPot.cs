@@ -56,6 +56,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
