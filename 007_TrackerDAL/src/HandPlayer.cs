@@ -88,6 +88,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -180,6 +181,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -274,6 +276,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -369,6 +372,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -463,6 +467,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -552,6 +557,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -646,6 +652,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -739,6 +746,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -836,6 +844,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -929,6 +938,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -1024,6 +1034,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
