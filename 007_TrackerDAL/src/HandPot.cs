@@ -45,6 +45,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
