@@ -93,6 +93,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
@@ -183,6 +184,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
