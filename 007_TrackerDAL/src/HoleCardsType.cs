@@ -71,6 +71,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
