@@ -44,8 +44,8 @@ namespace Tracker.DAL
 			// Create the data table
 			DataTable table = this.CreateDataTable();
             
-			// A bad value in any row, such as a DBNull given to Convert, ends the read silently,
-			// and the rows read before it are still returned.
+			// A bad value in any row, such as a DBNull given to Convert, ends the read and the
+			// exception is passed on to the caller, so no partial table is returned.
 			try
 			{
 				// Execute the select query
@@ -95,7 +95,7 @@ namespace Tracker.DAL
 					table.Rows.Add(row);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { throw; }
 
 			finally
 			{
