@@ -95,8 +95,9 @@ namespace Tracker.DAL
                     break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                throw new Exception("Options.DAL.GetByID - " + ex.Message);
             }
             finally
             {
