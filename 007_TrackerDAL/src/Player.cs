@@ -34,8 +34,8 @@ namespace Tracker.DAL
 			// Create the data table
 			DataTable table = this.CreateDataTable();
             
-			// Errors after the open are swallowed, so a failed read returns a partial or empty
-			// list.
+			// Errors after the open are rethrown, so a failed read does not return a partial or
+			// empty list.
 			try
 			{
 				// Execute the select query
@@ -52,7 +52,10 @@ namespace Tracker.DAL
 					table.Rows.Add(row);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception err)
+			{
+				throw new Exception("Player.DAL.Get - " + err.Message);
+			}
 
 			finally
 			{
@@ -118,7 +121,10 @@ namespace Tracker.DAL
 					break;
 				}
 			}
-			catch (Exception) { }
+			catch (Exception err)
+			{
+				throw new Exception("Player.DAL.GetByID - " + err.Message);
+			}
 
 			finally
 			{
@@ -188,7 +194,10 @@ namespace Tracker.DAL
 					break;
 				}
 			}
-			catch (Exception) { }
+			catch (Exception err)
+			{
+				throw new Exception("Player.DAL.GetByName - " + err.Message);
+			}
 
 			finally
 			{
