@@ -54,6 +54,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
