@@ -67,6 +67,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
