@@ -98,6 +98,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -120,8 +121,8 @@ namespace Tracker.DAL
                     myCommand.Connection.Close();
                 }
             }
-            // An empty table means no matching rows or a failed read; the two cases look the same
-            // to the caller.
+            // An empty table means no matching rows; a failed read reaches the caller as an
+            // exception.
             return dt;
         }
 
@@ -200,6 +201,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
