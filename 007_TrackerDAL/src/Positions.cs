@@ -36,8 +36,8 @@ namespace Tracker.DAL
 			// Create the data table
 			DataTable table = this.CreateDataTable();
             
-			// Any error while reading is swallowed, so a failure mid-read returns the rows read so
-			// far, possibly none, with no sign of the failure.
+			// Any error while reading is passed on to the caller once the reader and connection
+			// have been closed.
 			try
 			{
 				// Execute the select query
@@ -48,8 +48,8 @@ namespace Tracker.DAL
 				{
 					DataRow row = table.NewRow();
                     
-					// Convert.ToInt32 throws on a DBNull value, and the catch below then ends the
-					// read early.
+					// Convert.ToInt32 throws on a DBNull value, and the catch below passes that
+					// error on to the caller.
 					row["NumPlayers"] = Convert.ToInt32(reader["NumPlayers"]);
 					row["PlayerPosition"] = Convert.ToInt32(reader["PlayerPosition"]);
 					row["Flags"] = Convert.ToInt32(reader["Flags"]);
@@ -57,7 +57,7 @@ namespace Tracker.DAL
 					table.Rows.Add(row);
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { throw; }
 
 			finally
 			{
