@@ -8,8 +8,7 @@ namespace Tracker.DAL {
 	/// </summary>
 	public class ProcessedFiles : DataAccessBase {
 		/// <summary>
-		/// Returns every recorded imported file. A read error is swallowed, so callers cannot tell
-		/// a failure from no files.
+		/// Returns every recorded imported file. A read error is passed on to the caller.
 		/// </summary>
 		public DataTable Get() {
 			if(ConnectionString == string.Empty) {
@@ -32,14 +31,14 @@ namespace Tracker.DAL {
 					DataRow row = table.NewRow();
 					row["ProcessedID"] = Convert.ToInt32(rdr["ProcessedID"]);
 					row["Filename"] = rdr["Filename"].ToString();
-					// A null ProcessDate makes Convert.ToDateTime throw, which is swallowed and
-					// stops the read at that row.
+					// A null ProcessDate makes Convert.ToDateTime throw, which the catch passes on
+					// to the caller.
 					row["ProcessDate"] = Convert.ToDateTime(rdr["ProcessDate"]);
 					
 					table.Rows.Add(row);					
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }
