@@ -13,8 +13,8 @@ namespace Tracker.DAL
     public class Session : DataAccessBase
     {
         /// <summary>
-        /// Returns all sessions. Any failure after the connection opens is swallowed, so a read
-        /// error can give an empty or partly filled table instead of an exception.
+        /// Returns all sessions. Any failure after the connection opens is passed on to the
+        /// caller as an exception.
         /// </summary>
         public DataTable Get()
         {
@@ -37,8 +37,8 @@ namespace Tracker.DAL
                 while (dr.Read())
                 {
                     DataRow row = tbl.NewRow();
-                    // Convert.ToInt32 throws on a DBNull column. That exception is caught below,
-                    // so one null field ends the read and returns only the rows before it.
+                    // Convert.ToInt32 throws on a DBNull column. That exception is passed on to
+                    // the caller once the finally block has closed the reader and connection.
                     row["SessionID"] = Convert.ToInt32(dr["SessionID"]);
                     row["SiteID"] = Convert.ToInt32(dr["SiteID"]);
                     row["GameTypeID"] = Convert.ToInt32(dr["GameTypeID"]);
@@ -53,7 +53,7 @@ namespace Tracker.DAL
                     tbl.Rows.Add(row);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 // The reader is closed before the connection, while the connection it reads from
@@ -172,6 +172,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
