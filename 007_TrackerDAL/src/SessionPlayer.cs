@@ -23,17 +23,16 @@ namespace Tracker.DAL
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.Parameters.Add( "@SID", sessionID );
 			// The connection is opened before the try block, so a failure to open reaches the
-			// caller, while failures while reading are only written to debug output.
+			// caller, while failures while reading are written to debug output and rethrown.
 			cmd.Connection.Open();
 
 			// The table is built before reading, so the caller always gets a table with the full
-			// column set, even when no rows come back or reading fails.
+			// column set, even when no rows come back.
 			DataTable tblSessionPlayer = CreateDataTable();
 			try
 			{
-				// Any exception from here on is swallowed. If a column holds a database null, the
-				// Convert call throws, reading stops, and the rows read before it are returned as
-				// if the result were complete.
+				// Any exception from here on is rethrown. If a column holds a database null, the
+				// Convert call throws, reading stops, and the caller receives the exception.
 				reader = cmd.ExecuteReader();
 				while ( reader.Read() )
 				{
@@ -45,7 +44,7 @@ namespace Tracker.DAL
 					// stops the loop.
 					row["PlayerName"] = reader["PlayerName"].ToString();
 					// Convert.ToDateTime throws on a database null. A session with no end time
-					// would therefore cut the result short at that row.
+					// would therefore make the whole read fail at that row.
 					row["Started"] = Convert.ToDateTime( reader["Started"]);
 					row["Ended"] = Convert.ToDateTime( reader["Ended"]);
 					row["HandsPlayed"] = Convert.ToInt32( reader["HandsPlayed"]);
@@ -82,8 +81,9 @@ namespace Tracker.DAL
 			}
 			catch( Exception ex )
 			{
-				// Eat the exception.
+				// Log the exception and pass it on.
 				System.Diagnostics.Debug.WriteLine( "SessionPlayer.DAL.GetBySession - " + ex.Message );
+				throw new Exception( "SessionPlayer.DAL.GetBySession - " + ex.Message, ex );
 			}
 			finally
 			{
@@ -252,7 +252,7 @@ namespace Tracker.DAL
 
 		/// <summary>
 		/// Column names and types must match the names used in the reader loop. A name used there
-		/// but missing here makes the row indexer throw, and that exception is swallowed like a
+		/// but missing here makes the row indexer throw, and that exception is rethrown like a
 		/// read error.
 		/// </summary>
 		private DataTable CreateDataTable()
