@@ -107,6 +107,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -211,6 +212,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
