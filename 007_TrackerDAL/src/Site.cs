@@ -28,16 +28,14 @@ namespace Tracker.DAL
 			cmd.CommandType = CommandType.StoredProcedure;
 			
 
-			// Opened outside the try block, so connection errors reach the caller while read
-			// errors do not.
+			// Opened outside the try block; connection errors and read errors both reach the caller.
 			cmd.Connection.Open();
 			DataTable sites = this.CreateDataTable();
 			try
 			{
 				reader = cmd.ExecuteReader();
 			
-				// A read or conversion error is dropped by the catch below. The result then holds
-				// only the sites read before it.
+				// A read or conversion error is rethrown by the catch below after cleanup.
 				while(reader.Read()==true)
 				{
 					DataRow site = sites.NewRow();
@@ -61,6 +59,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 				
 			}
 			finally
@@ -82,8 +81,7 @@ namespace Tracker.DAL
 		}
 		
 		/// <summary>
-		/// Returns the first row for the id, or null when nothing was read. Nothing is also read
-		/// when an error was dropped, so null does not prove the site is missing.
+		/// Returns the first row for the id, or null when nothing was read. Errors reach the caller.
 		/// </summary>
 		public DataRow GetByID(int siteID)
 		{
@@ -131,6 +129,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 				
 			}
 			finally
