@@ -35,7 +35,7 @@ namespace Tracker.DAL
             // use datatable populate in database
             DataTable dt = CreateDataTable();
             // Open runs before this try, so connection errors reach the caller. Errors during
-            // reading are caught, and the rows read so far are returned.
+            // reading also reach the caller, after finally closes the connection.
             try
             {
                 rdr = sqlCommand.ExecuteReader();
@@ -53,8 +53,8 @@ namespace Tracker.DAL
                     tmpRow["CashProfit"] = Convert.ToDecimal(rdr["CashProfit"]);
                     tmpRow["ChipProfit"] = Convert.ToDecimal(rdr["ChipProfit"]);
                     tmpRow["Rake"] = Convert.ToDecimal(rdr["Rake"]);
-                    // A DBNull in any field converted here throws. The catch then stops reading,
-                    // so one bad row truncates the result.
+                    // A DBNull in any field converted here throws, and the error reaches the
+                    // caller.
                     tmpRow["NumHands"] = Convert.ToInt32(rdr["NumHands"]);
                     tmpRow["BBProfit"] = Convert.ToDecimal(rdr["BBProfit"]);
                     tmpRow["VPIP"] = Convert.ToDouble(rdr["VPIP"]);
@@ -86,6 +86,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -172,11 +173,12 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
                 // Closing happens in finally so that the connection is released even after an
-                // error is swallowed by the catch.
+                // error.
                 if (rdr != null)
                     rdr.Close();
                 if (connection.State != ConnectionState.Closed)
