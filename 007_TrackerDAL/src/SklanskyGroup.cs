@@ -64,6 +64,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception ex)
 			{
+				throw;
 			}
 			finally
 			{
