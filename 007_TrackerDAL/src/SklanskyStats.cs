@@ -124,6 +124,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -176,6 +177,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -228,6 +230,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -285,6 +288,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -340,6 +344,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
