@@ -45,9 +45,8 @@ namespace Tracker.DAL
             // Create the DataTable to hold the results.
             DataTable table = this.CreateDataTable();
 
-            // Any failure while reading or converting is swallowed by the empty catch. The caller
-            // then gets whatever rows were added before the failure, possibly none, with nothing
-            // to show that the read stopped early.
+            // Any failure while reading or converting is rethrown to the caller once the finally
+            // block has closed the reader and the connection.
             try
             {
                 reader = comm.ExecuteReader();
@@ -104,7 +103,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
-                
+                throw;
             }
             finally
             {
@@ -161,8 +160,7 @@ namespace Tracker.DAL
             // Create the DataTable to hold the results.
             DataTable table = this.CreateDataTable();
 
-            // The empty catch behaves as in the other overload: a partial or empty table comes
-            // back with no error.
+            // The catch behaves as in the other overload: a failure is rethrown to the caller.
             try
             {
                 reader = comm.ExecuteReader();
@@ -217,7 +215,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -243,7 +241,7 @@ namespace Tracker.DAL
 
         /// <summary>
         /// Builds the result schema. Each column name here must match a key written in the Get
-        /// loops, or the row assignment throws and the empty catch swallows it.
+        /// loops, or the row assignment throws and the exception reaches the caller.
         /// </summary>
         private DataTable CreateDataTable()
         {
