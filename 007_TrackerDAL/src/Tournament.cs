@@ -8,12 +8,12 @@ using Tracker.Common;
 namespace Tracker.DAL
 {
     /// <summary>
-    /// Lists, finds, adds and updates tournaments; reads swallow errors, writes rethrow them.
+    /// Lists, finds, adds and updates tournaments; GetByID swallows read errors, other methods rethrow them.
     /// </summary>
     public class Tournament : DataAccessBase
     {
         /// <summary>
-        /// Returns all tournaments; on a read error it returns only the rows copied before it.
+        /// Returns all tournaments; a read error is rethrown to the caller.
         /// </summary>
         public DataTable Get()
         {
@@ -59,6 +59,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -192,6 +193,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
