@@ -126,8 +126,7 @@ namespace Tracker.DAL
             comm.Parameters.Add("@RTID", ringTypeID);
             comm.Parameters.Add("@OID", opponentID);
 
-            // As elsewhere, an open failure is thrown to the caller, while read failures yield a
-            // partial table.
+            // An open failure is thrown to the caller, and so is a failure while reading.
             comm.Connection.Open();
 
             // Create the DataTable to hold the results.
@@ -166,7 +165,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
