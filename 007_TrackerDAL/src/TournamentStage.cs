@@ -36,8 +36,8 @@ namespace Tracker.DAL
 			{
 				reader = cmd.ExecuteReader();
 			
-				// If any read or conversion throws, the catch below drops the error. The caller
-				// then gets the rows added so far, which may be none.
+				// If any read or conversion throws, the catch below rethrows it with a prefixed
+				// message, so no partial table is returned.
 				while(reader.Read()==true)
 				{
 					DataRow stage = stages.NewRow();
@@ -54,8 +54,9 @@ namespace Tracker.DAL
 					stages.Rows.Add(stage);
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				throw new Exception("TournamentStage.DAL.GetByTournament - " + ex.Message, ex);
 				
 			}
 			finally
