@@ -54,7 +54,7 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Returns the first matching currency type, or null when there is none or the read failed.
+        /// Returns the first matching currency type, or null when there is none; read errors are rethrown.
         /// </summary>
         public DataRow GetByID(int currencyTypeID)
         {
@@ -85,6 +85,7 @@ namespace Tracker.DAL
                 }
             }
             catch (Exception) {
+                throw;
             }
             finally
             {

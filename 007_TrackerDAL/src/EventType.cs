@@ -50,6 +50,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{
@@ -108,6 +109,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 			}
 			finally
 			{

@@ -40,6 +40,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -96,6 +97,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

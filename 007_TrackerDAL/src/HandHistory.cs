@@ -14,8 +14,8 @@ namespace Tracker.DAL
     public class HandHistory : DataAccessBase
     {
         /// <summary>
-        /// Returns null when the hand is missing or the read fails; unlike Insert and Update,
-        /// errors here are swallowed.
+        /// Returns null when the hand is missing; as with Insert and Update, errors here are
+        /// passed on to the caller.
         /// </summary>
         public DataRow GetByID(int handID)
         {
@@ -52,6 +52,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

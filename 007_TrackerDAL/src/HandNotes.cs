@@ -60,7 +60,7 @@ namespace Tracker.DAL
 					break;
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { throw; }
 
 			finally
 			{

@@ -42,6 +42,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {

@@ -10,8 +10,8 @@ namespace Tracker.DAL {
 
 		/// <summary>
 		/// Returns every hand type as a table with HandTypeID and Description columns. Any error
-		/// while reading is swallowed, so a failed read yields an empty or partly filled table,
-		/// never an exception.
+		/// while reading is passed on to the caller once the reader and connection have been
+		/// closed.
 		/// </summary>
 		public DataTable Get() {
 			if(ConnectionString == string.Empty) {
@@ -41,7 +41,7 @@ namespace Tracker.DAL {
 					table.Rows.Add(row);					
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }
@@ -54,7 +54,7 @@ namespace Tracker.DAL {
 		}
 
 		/// <summary>
-		/// Returns the first row for the given ID, or null when none is found or reading fails.
+		/// Returns the first row for the given ID, or null when none is found; read errors are rethrown.
 		/// </summary>
 		public DataRow GetByID(int handTypeID) {
 			if(ConnectionString == string.Empty) {
@@ -87,7 +87,7 @@ namespace Tracker.DAL {
 					break;
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }

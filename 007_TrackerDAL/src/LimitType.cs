@@ -44,6 +44,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -104,6 +105,7 @@ namespace Tracker.DAL
             }
             catch (Exception ex)
             {
+                throw;
             }
             finally
             {
@@ -123,8 +125,8 @@ namespace Tracker.DAL
                 }
             }
 
-            // If the id is unknown or the read failed, no row is added and the method returns
-            // null.
+            // If the id is unknown, no row is added and the method returns null; a failed read
+            // is passed on to the caller.
             if (dt.Rows.Count > 0)
             {
                 rowReturn = dt.Rows[0];

@@ -39,7 +39,7 @@ namespace Tracker.DAL
 			DataTable table = this.CreateDataTable();
 			DataRow row = null;
 
-			// Read errors are swallowed, so a failed query and a missing name both return null.
+			// Read errors are passed on to the caller; a missing name returns null.
 			try
 			{
 				// Execute the select query
@@ -59,7 +59,7 @@ namespace Tracker.DAL
 					break;
 				}
 			}
-			catch (Exception) { }
+			catch (Exception) { throw; }
 
 			finally
 			{
@@ -119,7 +119,7 @@ namespace Tracker.DAL
 			}
 			catch (Exception err)
 			{
-				// Unlike the read methods, write failures are rethrown with a method prefix, so
+				// Write failures are rethrown with a method prefix, so
 				// the caller gets an exception rather than false.
 				throw new Exception("OLVState.DAL.Insert - " + err.Message);
 			}

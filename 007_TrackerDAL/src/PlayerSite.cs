@@ -5,13 +5,13 @@ using FirebirdSql.Data.FirebirdClient;
 namespace Tracker.DAL
 {
 	/// <summary>
-	/// Links players to sites. The readers swallow failures, while Insert rethrows them.
+	/// Links players to sites. The readers and Insert all rethrow failures.
 	/// </summary>
 	public class PlayerSite : DataAccessBase
 	{
 		/// <summary>
-		/// Returns all site links for one player; the table is empty when there are none or when
-		/// the read fails.
+		/// Returns all site links for one player; the table is empty when there are none, and a
+		/// read failure is passed on to the caller.
 		/// </summary>
 		public DataTable GetByID( int playerID )
 		{
@@ -23,7 +23,7 @@ namespace Tracker.DAL
 			FbCommand		cmd = new FbCommand( "PlayerSiteGetByID", conn );
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.Parameters.Add( "@PID", playerID );
-			// Opened outside the try block, so only a failure to open reaches the caller.
+			// Opened outside the try block; a failure to open and a read failure both reach the caller.
 			cmd.Connection.Open();
 
 			DataTable	tblPlayerSite = CreateDataTable();
@@ -46,8 +46,9 @@ namespace Tracker.DAL
 			}
 			catch( Exception ex )
 			{
-				// Eat the error.
+				// Log the error and pass it on.
 				System.Diagnostics.Debug.WriteLine( "PlayerSite.GetByID - " + ex.Message );
+				throw;
 			}
 			finally
 			{
@@ -97,8 +98,9 @@ namespace Tracker.DAL
 			}
 			catch( Exception ex )
 			{
-				// Eat the error.
+				// Log the error and pass it on.
 				System.Diagnostics.Debug.WriteLine( "PlayerSite.GetBySite - " + ex.Message );
+				throw;
 			}
 			finally
 			{

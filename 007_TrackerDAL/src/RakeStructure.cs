@@ -14,8 +14,8 @@ namespace Tracker.DAL
     {
 
         /// <summary>
-        /// Returns every row from RakeStructureGet; on a read error it returns the rows copied
-        /// before the failure, possibly none, rather than throwing.
+        /// Returns every row from RakeStructureGet; a read error is passed on to the caller
+        /// once the reader and connection have been closed.
         /// </summary>
         public DataTable Get()
         {
@@ -28,8 +28,7 @@ namespace Tracker.DAL
             FbCommand cmd = new FbCommand("RakeStructureGet", connection);
             cmd.CommandType = CommandType.StoredProcedure;
 
-            // Opened before the try, so connection failures reach the caller while read failures
-            // do not.
+            // Opened before the try; connection failures and read failures both reach the caller.
             cmd.Connection.Open();
 
             DataTable dt = this.CreateDataTable();
@@ -45,7 +44,7 @@ namespace Tracker.DAL
                     dr["LimitTypeID"] = Convert.ToInt32(reader["LimitTypeID"]);
                     // The player and big blind bounds come as Min/Max pairs that select a rule for
                     // a table; any DBNull in them or in the rake values makes Convert throw,
-                    // ending the read early.
+                    // and the catch passes that error on to the caller.
                     dr["NumPlayersMin"] = Convert.ToInt32(reader["NumPlayersMin"]);
                     dr["NumPlayersMax"] = Convert.ToInt32(reader["NumPlayersMax"]);
                     dr["BigBlindMin"] = Convert.ToDecimal(reader["BigBlindMin"]);
@@ -58,6 +57,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -8,7 +8,7 @@ namespace Tracker.DAL
 		#region Methods
 		/// <summary>
 		/// Loads every ring-game table type. Open failures throw. Read or conversion errors are
-		/// dropped, leaving the rows read so far.
+		/// passed on to the caller.
 		/// </summary>
 		public DataTable Get()
 		{
@@ -35,8 +35,8 @@ namespace Tracker.DAL
 					DataRow rt = ringTypes.NewRow();
 					rt["RingTypeID"] = Convert.ToInt32(reader["RingTypeID"]);
 					rt["Description"] = reader["Description"].ToString();
-					// Convert.ToInt32 throws on DBNull, so a null player count ends the read at
-					// that row.
+					// Convert.ToInt32 throws on DBNull, so a null player count ends the read and the
+					// error is passed on to the caller.
 					rt["MinPlayers"] = Convert.ToInt32(reader["MinPlayers"]);
 					rt["MaxPlayers"] = Convert.ToInt32(reader["MaxPlayers"]);
 					ringTypes.Rows.Add(rt);
@@ -44,6 +44,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 				
 			}
 			finally
@@ -65,8 +66,8 @@ namespace Tracker.DAL
 		}
 		
 		/// <summary>
-		/// Returns the first matching row, or null when none was read. A dropped read error also
-		/// gives null.
+		/// Returns the first matching row, or null when none was read. A read error is passed on
+		/// to the caller.
 		/// </summary>
 		public DataRow GetByID(int ringTypeID)
 		{
@@ -106,6 +107,7 @@ namespace Tracker.DAL
 			}
 			catch(Exception)
 			{
+				throw;
 				
 			}
 			finally

@@ -68,8 +68,8 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Returns the first row the procedure yields for the id, or null when there is none or the
-        /// read fails.
+        /// Returns the first row the procedure yields for the id, or null when there is none. A read
+        /// failure is passed on to the caller.
         /// </summary>
         public DataRow GetByID(int sessionID)
         {
@@ -111,6 +111,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -118,8 +119,8 @@ namespace Tracker.DAL
                 if (conn.State != ConnectionState.Closed) { conn.Close(); }
                 if (cmd.Connection.State != System.Data.ConnectionState.Closed) { cmd.Connection.Close(); }
             }
-            // An empty table means either no match or a swallowed error, and the caller sees null
-            // in both cases.
+            // An empty table means no match, and the caller sees null; a read error has already
+            // been passed on.
             if (tbl.Rows.Count > 0)
             {
                 row = tbl.Rows[0];
@@ -288,7 +289,7 @@ namespace Tracker.DAL
 
         /// <summary>
         /// Column names and types here must match the assignments in the read methods. A name that
-        /// is missing throws at the assignment, and the throw is swallowed.
+        /// is missing throws at the assignment, and the throw is passed on to the caller.
         /// </summary>
         private DataTable CreateDataTable()
         {

@@ -6,13 +6,13 @@ namespace Tracker.DAL
 {
 	/// <summary>
 	/// Holds one free-text note per session, keyed by session ID. Unlike the statistics class,
-	/// every method here swallows failures.
+	/// the write methods here swallow failures; GetByID passes them on.
 	/// </summary>
 	public class SessionNotes : DataAccessBase
 	{
 		/// <summary>
-		/// Returns the first row found for the session, or null when there is none or the read
-		/// failed. A caller cannot tell those two cases apart.
+		/// Returns the first row found for the session, or null when there is none. A read
+		/// failure is passed on to the caller.
 		/// </summary>
 		public DataRow GetByID( int sessionID )
 		{
@@ -24,7 +24,7 @@ namespace Tracker.DAL
 			FbCommand		cmd = new FbCommand( "SessionNotesGetByID", conn );
 			cmd.CommandType = CommandType.StoredProcedure;
 			cmd.Parameters.Add( "@SID", sessionID );
-			// Opened outside the try block, so only a failure to open reaches the caller.
+			// Opened outside the try block; a failure to open and a read failure both reach the caller.
 			cmd.Connection.Open();
 
 			DataTable	tblSessionNotes = CreateDataTable();
@@ -46,8 +46,9 @@ namespace Tracker.DAL
 			}
 			catch( Exception ex )
 			{
-				// Eat the error.
+				// Log the error and pass it on.
 				System.Diagnostics.Debug.WriteLine( "SessionNotes.GetByID - " + ex.Message );
+				throw;
 			}
 			finally
 			{

@@ -14,8 +14,8 @@ namespace Tracker.DAL
     public class SiteNotes : DataAccessBase
     {
         /// <summary>
-        /// Returns the first notes row for the site, or null when none is found or the read fails,
-        /// because read errors are swallowed.
+        /// Returns the first notes row for the site, or null when none is found; read errors are
+        /// passed on to the caller.
         /// </summary>
         public DataRow GetByID(int SiteID)
         {
@@ -45,8 +45,8 @@ namespace Tracker.DAL
                 while (reader.Read())
                 {
                     DataRow dr = dt.NewRow();
-                    // A DBNull SiteID makes Convert.ToInt32 throw, which the empty catch turns
-                    // into a null result.
+                    // A DBNull SiteID makes Convert.ToInt32 throw, which the catch passes on to the
+                    // caller.
                     dr["SiteID"] = Convert.ToInt32(reader["SiteID"]);
                     dr["Notes"] = reader["Notes"].ToString();
                     dt.Rows.Add(dr);
@@ -57,6 +57,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -74,7 +75,7 @@ namespace Tracker.DAL
                     cmd.Connection.Close();
             }
 
-            // An empty table, from no match or a swallowed error, gives null to the caller.
+            // An empty table, from no match, gives null to the caller.
             if (dt.Rows.Count > 0)
             {
                 row = dt.Rows[0];

@@ -16,7 +16,7 @@ namespace Tracker.DAL
         /// <summary>
         /// Returns one row per group from the SklanskyStatsGet procedure, filtered by player, date
         /// range, site, game type, ring type and opponent. If any error occurs while rows are being
-        /// read, the table holds only the rows read before it, and may be empty.
+        /// read, it is passed on to the caller.
         /// </summary>
         public DataTable Get(int playerID, DateTime startDate, DateTime endDate, int siteID, int gameTypeID, int ringTypeID, int opponentID)
         {
@@ -52,7 +52,7 @@ namespace Tracker.DAL
 					DataRow tmpRow = dt.NewRow();
 									// Convert.ToInt32 throws on a DBNull value. A null in any
 									// numeric column therefore ends the loop through the catch,
-									// and later rows are dropped.
+									// which passes the error on to the caller.
 									tmpRow["SklanskyID"] = Convert.ToInt32(rdr["SklanskyID"]);
 				tmpRow["Number"] = Convert.ToInt32(rdr["Number"]);
 				tmpRow["Name"] = rdr["Name"].ToString();
@@ -64,6 +64,7 @@ namespace Tracker.DAL
             }
             catch (Exception e)
             {
+                throw;
             }
             finally
             {
@@ -79,8 +80,8 @@ namespace Tracker.DAL
                     sqlCommand.Connection.Close();
 
             }
-            // An empty table can mean either that no rows matched or that reading failed. The
-            // caller cannot tell which.
+            // An empty table means that no rows matched; a read failure is passed on to the
+            // caller instead.
             return dt;
         }
 

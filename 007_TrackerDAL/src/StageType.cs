@@ -8,8 +8,8 @@ namespace Tracker.DAL {
 	/// </summary>
 	public class StageType : DataAccessBase {
 		/// <summary>
-		/// Returns every stage type with StageTypeID and Name. Read errors are swallowed and leave
-		/// an empty or partial table.
+		/// Returns every stage type with StageTypeID and Name. Read errors are passed on to the
+		/// caller.
 		/// </summary>
 		public DataTable Get() {
 			if(ConnectionString == string.Empty) {
@@ -37,7 +37,7 @@ namespace Tracker.DAL {
 					table.Rows.Add(row);					
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }
@@ -48,7 +48,7 @@ namespace Tracker.DAL {
 		}		
 
 		/// <summary>
-		/// Returns the first stage type for the ID, or null if none matches or the read fails.
+		/// Returns the first stage type for the ID, or null if none matches; read errors are rethrown.
 		/// </summary>
 		public DataRow GetByID(int stageTypeID) {
 			if(ConnectionString == string.Empty) {
@@ -81,7 +81,7 @@ namespace Tracker.DAL {
 					break;
 				}	
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }

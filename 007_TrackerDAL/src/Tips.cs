@@ -8,8 +8,8 @@ namespace Tracker.DAL
 	{
 		#region Methods
 		/// <summary>
-		/// Loads all tips. Open failures throw. Read or conversion errors are dropped, and the
-		/// caller gets whatever rows were read.
+		/// Loads all tips. Open failures throw. Read or conversion errors are passed on to the
+		/// caller.
 		/// </summary>
 		public DataTable Get()
 		{
@@ -40,7 +40,7 @@ namespace Tracker.DAL
 				}
 			}
 			catch(Exception)
-			{}
+			{ throw; }
 			finally
 			{
 				if(reader!=null)

@@ -8,7 +8,7 @@ using Tracker.Common;
 namespace Tracker.DAL
 {
     /// <summary>
-    /// Lists, finds, adds and updates tournaments; GetByID swallows read errors, other methods rethrow them.
+    /// Lists, finds, adds and updates tournaments; reads and writes rethrow errors.
     /// </summary>
     public class Tournament : DataAccessBase
     {
@@ -79,7 +79,7 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Returns the first row for the id, or null when none is found or the read fails.
+        /// Returns the first row for the id, or null when none is found; a read error is rethrown.
         /// </summary>
         public DataRow GetByID(int tournamentID)
         {
@@ -125,6 +125,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

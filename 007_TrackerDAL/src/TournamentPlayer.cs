@@ -11,8 +11,8 @@ namespace Tracker.DAL
     public class TournamentPlayer : DataAccessBase
     {
         /// <summary>
-        /// Returns every player row for one tournament, or an empty table if there are none or if
-        /// the read fails.
+        /// Returns every player row for one tournament, or an empty table if there are none. A
+        /// read failure is passed on to the caller.
         /// </summary>
         public DataTable GetByTournament(int tournamentID)
         {
@@ -38,8 +38,8 @@ namespace Tracker.DAL
 
             try
             {
-                // Any failure while reading is swallowed by the empty catch, so the rows read so
-                // far are returned without any error.
+                // Any failure while reading is passed on to the caller by the catch below, once
+                // the reader and connection are closed.
                 reader = comm.ExecuteReader();
 
                 while (reader.Read())
@@ -65,7 +65,7 @@ namespace Tracker.DAL
                     row["BountyCollected"] = reader["BountyCollected"];
                     row["NumBounties"] = reader["NumBounties"];
                     // Stake, Rake, the dates and the IDs are converted, so a null in any of them
-                    // throws and the read stops at that row.
+                    // throws and the error is passed on to the caller.
                     row["Stake"] = Convert.ToDecimal(reader["Stake"]);
                     row["Rake"] = Convert.ToDecimal(reader["Rake"]);
                     row["BountyAmt"] = reader["BountyAmt"];
@@ -78,7 +78,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -187,8 +187,8 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Looks up one entry by tournament and player. Returns null when there is no match, or
-        /// when reading fails before any row has been added.
+        /// Looks up one entry by tournament and player. Returns null when there is no match; a
+        /// read failure is passed on to the caller.
         /// </summary>
         public DataRow GetByID(int tournamentID, int playerID)
         {
@@ -251,7 +251,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
-
+                throw;
             }
             finally
             {
@@ -271,8 +271,8 @@ namespace Tracker.DAL
 
             // If we have found a result return the row, otherwise return null
             row = null;
-            // A row that threw partway through filling was never added to the table, so the table
-            // is the only reliable sign that a row was found.
+            // A row is added to the table only once it is fully filled, so the table is the only
+            // reliable sign that a row was found.
             if (table.Rows.Count > 0)
             {
                 row = table.Rows[0];

@@ -9,7 +9,7 @@ namespace Tracker.DAL {
 	public class TournamentStats : DataAccessBase {
 		/// <summary>
 		/// Runs TournamentStatsGet with all seven filters, in the order the procedure declares
-		/// them. Returns the first summary row, or null on no rows or any read error.
+		/// them. Returns the first summary row, or null on no rows; read errors are rethrown.
 		/// </summary>
 		public DataRow Get(int playerID, DateTime startDate, DateTime endDate, int siteID,
 			int gameTypeID,	int ringTypeID,	int opponentID) {
@@ -30,8 +30,8 @@ namespace Tracker.DAL {
 			cmd.Parameters.Add("@RTID", ringTypeID);
 			cmd.Parameters.Add("@OID", opponentID);
 
-			// Opening happens before the try, so a connection failure is not swallowed like read
-			// errors are.
+			// Opening happens before the try, so a connection failure reaches the caller, as read
+			// errors do.
 			cmd.Connection.Open();
 
 			DataTable table = CreateDataTable();
@@ -61,7 +61,7 @@ namespace Tracker.DAL {
 					table.Rows.Add(row);
 				}				
 			}
-			catch(Exception) {}
+			catch(Exception) { throw; }
 			finally {	
 				if(rdr != null) { rdr.Close(); }
 				if(conn.State != ConnectionState.Closed) { conn.Close(); }
