@@ -13,8 +13,8 @@ namespace Tracker.DAL
     public class Session : DataAccessBase
     {
         /// <summary>
-        /// Returns all sessions. Any failure after the connection opens is swallowed, so a read
-        /// error can give an empty or partly filled table instead of an exception.
+        /// Returns all sessions. Any failure after the connection opens is passed on to the
+        /// caller as an exception.
         /// </summary>
         public DataTable Get()
         {
@@ -37,8 +37,8 @@ namespace Tracker.DAL
                 while (dr.Read())
                 {
                     DataRow row = tbl.NewRow();
-                    // Convert.ToInt32 throws on a DBNull column. That exception is caught below,
-                    // so one null field ends the read and returns only the rows before it.
+                    // Convert.ToInt32 throws on a DBNull column. That exception is passed on to
+                    // the caller once the finally block has closed the reader and connection.
                     row["SessionID"] = Convert.ToInt32(dr["SessionID"]);
                     row["SiteID"] = Convert.ToInt32(dr["SiteID"]);
                     row["GameTypeID"] = Convert.ToInt32(dr["GameTypeID"]);
@@ -53,7 +53,7 @@ namespace Tracker.DAL
                     tbl.Rows.Add(row);
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             finally
             {
                 // The reader is closed before the connection, while the connection it reads from
@@ -68,8 +68,8 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Returns the first row the procedure yields for the id, or null when there is none or the
-        /// read fails.
+        /// Returns the first row the procedure yields for the id, or null when there is none. A read
+        /// failure is passed on to the caller.
         /// </summary>
         public DataRow GetByID(int sessionID)
         {
@@ -111,6 +111,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -118,8 +119,8 @@ namespace Tracker.DAL
                 if (conn.State != ConnectionState.Closed) { conn.Close(); }
                 if (cmd.Connection.State != System.Data.ConnectionState.Closed) { cmd.Connection.Close(); }
             }
-            // An empty table means either no match or a swallowed error, and the caller sees null
-            // in both cases.
+            // An empty table means no match, and the caller sees null; a read error has already
+            // been passed on.
             if (tbl.Rows.Count > 0)
             {
                 row = tbl.Rows[0];
@@ -172,6 +173,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -287,7 +289,7 @@ namespace Tracker.DAL
 
         /// <summary>
         /// Column names and types here must match the assignments in the read methods. A name that
-        /// is missing throws at the assignment, and the throw is swallowed.
+        /// is missing throws at the assignment, and the throw is passed on to the caller.
         /// </summary>
         private DataTable CreateDataTable()
         {

@@ -8,12 +8,12 @@ using Tracker.Common;
 namespace Tracker.DAL
 {
     /// <summary>
-    /// Lists, finds, adds and updates tournaments; reads swallow errors, writes rethrow them.
+    /// Lists, finds, adds and updates tournaments; reads and writes rethrow errors.
     /// </summary>
     public class Tournament : DataAccessBase
     {
         /// <summary>
-        /// Returns all tournaments; on a read error it returns only the rows copied before it.
+        /// Returns all tournaments; a read error is rethrown to the caller.
         /// </summary>
         public DataTable Get()
         {
@@ -59,6 +59,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -78,7 +79,7 @@ namespace Tracker.DAL
         }
 
         /// <summary>
-        /// Returns the first row for the id, or null when none is found or the read fails.
+        /// Returns the first row for the id, or null when none is found; a read error is rethrown.
         /// </summary>
         public DataRow GetByID(int tournamentID)
         {
@@ -124,6 +125,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
@@ -192,6 +194,7 @@ namespace Tracker.DAL
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {
