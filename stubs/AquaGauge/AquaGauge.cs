@@ -1,5 +1,5 @@
 // Stand-in for AquaControls.AquaGauge, written for this project from its callers
-// (002_RennoRex/src/HandsDistributionForm*.cs) alone: a round dial with a scale from MinValue to
+// (RennoRex/src/HandsDistributionForm*.cs) alone: a round dial with a scale from MinValue to
 // MaxValue, a needle at Value, a band around RecommendedValue ThresholdPercent of the scale wide,
 // DialText and the value, a glossy highlight as strong as Glossiness (percent).
 // Value is kept as given (not clamped); only the needle stops at the ends of the scale.

@@ -1,5 +1,5 @@
 // Stand-in for PresentationControls.CheckBoxComboBox, written for this project from its callers
-// (002_RennoRex/src/FiltersPanel*.cs) alone: a combo box whose drop-down is a list of check boxes,
+// (RennoRex/src/FiltersPanel*.cs) alone: a combo box whose drop-down is a list of check boxes,
 // one per element of its DataSource. Its text shows the checked names (the elements' DisplayMember,
 // "NameConcatenated"); each check box shows DisplayMemberSingleItem ("Name") of its element.
 using System;

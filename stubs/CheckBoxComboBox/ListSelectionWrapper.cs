@@ -1,5 +1,5 @@
 // Stand-in for PresentationControls.ListSelectionWrapper / ObjectSelectionWrapper, written for this
-// project from its callers (002_RennoRex/src/FiltersPanel.cs) alone: wraps each element of a list for
+// project from its callers (RennoRex/src/FiltersPanel.cs) alone: wraps each element of a list for
 // a CheckBoxComboBox. The combo box binds to the wrappers by name: Name (DisplayMemberSingleItem),
 // NameConcatenated (DisplayMember) and Selected (ValueMember).
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for System.Windows.Forms.CustomTabControl (and its JacksonSoft style provider), written
-// for this project from its callers (002_RennoRex/src/DataWindow*.cs) alone: a TabControl that takes
+// for this project from its callers (RennoRex/src/DataWindow*.cs) alone: a TabControl that takes
 // a DisplayStyle and the style provider's settings, and draws its tabs with the provider's colours.
 using System.Drawing;
 using JacksonSoft;

@@ -6,7 +6,7 @@
  * (right, bottom) whose corners are rounded by ellipses width x height. Mono's Region.FromHrgn
  * copies a libgdiplus region, so the handle returned is one, built through the GDI+ flat API, and
  * DeleteObject frees it.
- * Built into libGdi32.so by 004_GUIComponents/GUIComponents.csproj; Mono finds it next to the
+ * Built into libGdi32.so by GUIComponents/GUIComponents.csproj; Mono finds it next to the
  * assembly (it tries "libGdi32.so" for "Gdi32.dll").
  */
 typedef void GpPath;

@@ -1,4 +1,4 @@
-// Stand-in for Gios.Pdf, written for this project from its caller (002_RennoRex/src/ReportCreator.cs)
+// Stand-in for Gios.Pdf, written for this project from its caller (RennoRex/src/ReportCreator.cs)
 // alone: a document of pages holding lines, rectangles, text and JPEG images, written as a PDF 1.4
 // file. Coordinates are points from the page's top-left corner, y downwards. Text uses the standard
 // PDF fonts (Times, Helvetica or Courier, by the System.Drawing font's family), so nothing is embedded.

@@ -1,5 +1,5 @@
 // Stand-in for Gios.Pdf's page elements, written for this project from its caller
-// (002_RennoRex/src/ReportCreator.cs) alone: areas, lines, rectangles, text areas and JPEG images.
+// (RennoRex/src/ReportCreator.cs) alone: areas, lines, rectangles, text areas and JPEG images.
 using System;
 using System.Drawing;
 

@@ -1,5 +1,5 @@
 // Stand-in for Gios.Pdf's tables, written for this project from its caller
-// (002_RennoRex/src/ReportCreator.cs CreateTable) alone: a grid of text cells filled from a DataTable
+// (RennoRex/src/ReportCreator.cs CreateTable) alone: a grid of text cells filled from a DataTable
 // (a header row of column names, then the data rows), with colours, borders, relative column widths
 // and one alignment, laid out on a page area as far as the rows fit.
 using System;

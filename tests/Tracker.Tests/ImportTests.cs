@@ -11,7 +11,7 @@ using Xunit;
 namespace Tracker.Tests
 {
     /// <summary>
-    /// Hand-history import (001 Controllers) through HandImporter, read back through Tracker.BLL.
+    /// Hand-history import (Controllers) through HandImporter, read back through Tracker.BLL.
     /// The data files under data/import are small hand histories and summaries in each site's
     /// format. The sites write amounts en-US style, so the tests run in the invariant culture, as
     /// the program does on an en-US machine.

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tracker.Tests
 {
     /// <summary>
-    /// The hand replayer's table (004 GUIComponents) over hands imported from data/import/ps_cash.txt.
+    /// The hand replayer's table (GUIComponents) over hands imported from data/import/ps_cash.txt.
     /// Its first hand: $1/$2 blinds; Alice raises to $6 and Hero calls; on the flop Alice bets $10,
     /// Hero folds, the bet comes back and Alice collects the $13 pot. The controls need a display
     /// (the tests run under xvfb-run).

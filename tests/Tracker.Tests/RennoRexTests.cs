@@ -15,7 +15,7 @@ using Application = System.Windows.Forms.Application;
 namespace Tracker.Tests
 {
     /// <summary>
-    /// The program (002 RennoRex): its trial file, the main window's wiring of the filters and the
+    /// The program (RennoRex): its trial file, the main window's wiring of the filters and the
     /// statistics window, and the jobs its menus start.
     /// </summary>
     public class RennoRexTests : IDisposable

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tracker.Tests
 {
     /// <summary>
-    /// The schema script (007_TrackerDAL/Tracker.sql) as the program reaches it: BLL object, DAL
+    /// The schema script (Tracker.DAL/Tracker.sql) as the program reaches it: BLL object, DAL
     /// class, stored procedure, table, on a fresh copy of the template database.
     /// </summary>
     public class SchemaTests

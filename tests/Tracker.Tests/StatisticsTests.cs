@@ -11,7 +11,7 @@ using Xunit;
 namespace Tracker.Tests
 {
     /// <summary>
-    /// The statistics and hand-list procedures (007_TrackerDAL/Tracker.sql) read through the BLL
+    /// The statistics and hand-list procedures (Tracker.DAL/Tracker.sql) read through the BLL
     /// collections the statistics window uses, after HandImporter has imported data/stats/ps_cash.txt.
     /// Hero's five hands there, all 3-handed with Alice (session 1: $1/$2 on 2009/06/01 with Bob;
     /// session 2: $0.25/$0.50 on 2009/06/03 with Carol):
