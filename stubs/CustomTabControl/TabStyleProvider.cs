@@ -1,5 +1,5 @@
 // Stand-in for the JacksonSoft tab style provider of CustomTabControl, written for this project from
-// its callers (RennoRex/src/DataWindow.2.Designer.cs) alone: the settings the designer gives
+// its callers (RennoRex/src/DataWindow.Designer.WinningsHands.cs) alone: the settings the designer gives
 // CustomTabControl.DisplayStyleProvider. CustomTabControl draws with the colours and Radius.
 using System.Drawing;
 
