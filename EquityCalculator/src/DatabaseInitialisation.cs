@@ -19,7 +19,7 @@ namespace EquityCalculator
             {
                 // create the database file from a copy we have of an empty database file
                 // so that we don't have to worry about initialising any tables...
-                File.Copy("Tracker.GDB", databaseFile);
+                File.Copy(Tracker.DAL.Constants.DatabaseName, databaseFile);
                 return;
             }
 
@@ -51,13 +51,12 @@ namespace EquityCalculator
             string databaseFile = GetDatabaseFilename();
             // Overwrite is allowed here, so whatever the existing file holds is replaced by the
             // template.
-            File.Copy("Tracker.GDB", databaseFile, true);
+            File.Copy(Tracker.DAL.Constants.DatabaseName, databaseFile, true);
         }
 
         public static string GetDatabaseFilename()
         {
-            string databaseFile = "Tracker.GDB";
-            return databaseFile;
+            return Tracker.DAL.Constants.DatabaseName;
         }
 
         #region Database Version Control - Update methods

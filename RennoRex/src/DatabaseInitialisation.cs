@@ -11,7 +11,7 @@ namespace RennoRex
 			bool check_file_exists = File.Exists(fileToRead);
 			if(check_file_exists == false)
 			{
-				File.Copy("Tracker.GDB", fileToRead);
+				File.Copy(Constants.DatabaseName, fileToRead);
 			}
 			else
 			{
@@ -31,7 +31,7 @@ namespace RennoRex
 		public static void ResetDatabase()
 		{	
 			string fileToRead = GetDatabaseFilename();
-			File.Copy("Tracker.GDB", fileToRead, true );
+			File.Copy(Constants.DatabaseName, fileToRead, true );
 		}
 		public static string GetDatabaseFilename()
 		{

@@ -94,7 +94,7 @@ namespace RennoRex
 			_statDetails = null;
 			
 			//get the user's options
-			this._myOptions = Options.Create(1);
+			this._myOptions = Options.Create(Constants.DefaultOptionsID);
 		}
 
 		#endregion

@@ -119,7 +119,7 @@ namespace RennoRex
         private void LoadOptions()
         {
             // A null result is treated as a load failure and thrown out of the constructor.
-            myOptions = Options.Create(1);
+            myOptions = Options.Create(Constants.DefaultOptionsID);
             if (myOptions != null)
             {
                 chkBackupImportFiles.Checked = myOptions.GenBackupImpFiles;
@@ -167,7 +167,7 @@ namespace RennoRex
                 myOptions.HRReplayTime = Convert.ToInt32(txtReplayTime.Text);
                 // Accepted range is 100 to 20000 ms inclusive, matching the text of
                 // lblReplayTimeWarning.
-                if (myOptions.HRReplayTime < 100 || myOptions.HRReplayTime > 20000)
+                if (myOptions.HRReplayTime < Constants.MinReplayTime || myOptions.HRReplayTime > Constants.MaxReplayTime)
                 {
                     tcMain.SelectedTab = tpGeneral;
                     txtReplayTime.SelectAll();

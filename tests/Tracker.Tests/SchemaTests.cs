@@ -358,7 +358,7 @@ namespace Tracker.Tests
         {
             TestDatabase.Fresh();
 
-            Options options = Options.Create(1);
+            Options options = Options.Create(RennoRex.Constants.DefaultOptionsID);
             Assert.Equal(-1, options.FltPlayerID);
             Assert.Equal(-1, options.FltSiteID);
             options.FltSiteID = 1 | 4;
@@ -366,7 +366,7 @@ namespace Tracker.Tests
             options.GenBackupImpFiles = true;
             options.LayOppTabSplit = 0.25;
             Assert.True(options.Save());
-            Options loaded = Options.Create(1);
+            Options loaded = Options.Create(RennoRex.Constants.DefaultOptionsID);
             Assert.Equal(5, loaded.FltSiteID);
             Assert.Equal(new DateTime(2010, 1, 23, 16, 35, 0), loaded.FltEndDate);
             Assert.True(loaded.GenBackupImpFiles);
@@ -403,7 +403,7 @@ namespace Tracker.Tests
             notes.PlayerID = heroID;
             notes.Notes = "tight";
             Assert.True(notes.Save());
-            Options options = Options.Create(1);
+            Options options = Options.Create(RennoRex.Constants.DefaultOptionsID);
             options.FltPlayerID = heroID;
             Assert.True(options.Save());
 
@@ -412,7 +412,7 @@ namespace Tracker.Tests
             Assert.Empty(PlayerCollection.Create());
             Assert.Null(Session.Create(session.SessionID));
             Assert.Equal(0, DBUtils.GetNumHandsImported(500));
-            Assert.Equal(-1, Options.Create(1).FltPlayerID);
+            Assert.Equal(-1, Options.Create(RennoRex.Constants.DefaultOptionsID).FltPlayerID);
             Assert.Equal(3, SiteCollection.Create().Count);
             Assert.Equal(169, HoleCardsTypeCollection.Create().Count);
             Assert.Equal(26, EventTypeCollection.Create().Count);

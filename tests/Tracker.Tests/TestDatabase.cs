@@ -17,10 +17,10 @@ namespace Tracker.Tests
         public static string Fresh()
         {
             string home = Path.Combine(Path.GetTempPath(), "tracker-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(home, "RalroZo"));
+            Directory.CreateDirectory(Path.Combine(home, Tracker.DAL.Constants.AppDataFolder));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", home);
             string file = Tracker.DAL.DataAccessBase.GetDefaultDatabaseFilename();
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location), "Tracker.GDB"), file);
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TestDatabase).Assembly.Location), Tracker.DAL.Constants.DatabaseName), file);
             return file;
         }
     }

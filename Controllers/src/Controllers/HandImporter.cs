@@ -39,14 +39,14 @@ namespace Controllers
         bool alreadyProcessedHand = false;
 
         /// <summary>
-        /// A null options object is replaced by Options.Create(1).
+        /// A null options object is replaced by Options.Create(Constants.DefaultOptionsID).
         /// </summary>
         public HandImporter(Options options)
         {
             if (options != null)
                 myOptions = options;
             else
-                myOptions = Options.Create(1);
+                myOptions = Options.Create(Constants.DefaultOptionsID);
             ftController = null;
             psController = null;
             psTournyController = null;
@@ -337,7 +337,7 @@ namespace Controllers
                             mySession = new Session();
                             mySession.TournamentID = myTournament.TournamentID;
                             mySession.SiteID = mySite.SiteID;
-                            mySession.GameTypeID = 2; // Tournament
+                            mySession.GameTypeID = (int)Site.GameTypes.Tournament;
                             mySession.Save();
                         }
                         else
@@ -606,7 +606,7 @@ namespace Controllers
 
                             // The game type ID 2 stands for tournament, as the comment in the
                             // tournament-info handler labels it.
-                            if (mySession.GameTypeID == 2)
+                            if (mySession.GameTypeID == (int)Site.GameTypes.Tournament)
                             {
                                 // Tournament
                                 myTournament = new Tournament();
@@ -665,7 +665,7 @@ namespace Controllers
                             mySession.Ended = startTime;
                             mySession.CurrencyTypeID = theCurr.CurrencyTypeID;
 
-                            if (mySession.GameTypeID == 2)
+                            if (mySession.GameTypeID == (int)Site.GameTypes.Tournament)
                             {
                                 myTournament.Ended = startTime;
                             }
@@ -2069,7 +2069,7 @@ namespace Controllers
                 if (myRingType != null)
                 {
                     myCurrentHand.RingTypeID = myRingType.RingTypeID;
-                    if (myTournament != null && myTournament.RingTypeID == 0 && mySession.GameTypeID == 2)
+                    if (myTournament != null && myTournament.RingTypeID == 0 && mySession.GameTypeID == (int)Site.GameTypes.Tournament)
                     {
                         myTournament.RingTypeID = myRingType.RingTypeID;
                     }
@@ -2089,7 +2089,7 @@ namespace Controllers
         /// </summary>
         private void SaveAllData()
         {
-            if (myTournament != null && mySession.GameTypeID == 2)
+            if (myTournament != null && mySession.GameTypeID == (int)Site.GameTypes.Tournament)
             {
                 myTournament.Save();
                 mySession.TournamentID = myTournament.TournamentID;
@@ -2105,7 +2105,7 @@ namespace Controllers
             } 
 
             // Store the tournament result
-            if (myTournament != null && mySession.GameTypeID == 2)
+            if (myTournament != null && mySession.GameTypeID == (int)Site.GameTypes.Tournament)
             {
                 // Store stages
                 foreach (TournamentStage ts in myTournament.Stages)
@@ -2139,7 +2139,7 @@ namespace Controllers
                 h.SessionID = mySession.SessionID;
              
                 //Store the stage so we can do stage by stage reporting!
-                if (h.TStage != null && mySession.GameTypeID == 2)
+                if (h.TStage != null && mySession.GameTypeID == (int)Site.GameTypes.Tournament)
                     h.TStageID = h.TStage.StageID;               
                 
                 h.Save();
@@ -2248,7 +2248,7 @@ namespace Controllers
                         myPlayer.Save();
                     }
                     // In case we have a new tournament, insert the tournament player here too
-                    if (myGameType.GameTypeID == 2 && myTournament != null)
+                    if (myGameType.GameTypeID == (int)Site.GameTypes.Tournament && myTournament != null)
                     {
                         TournamentPlayer t = TournamentPlayer.Create(myTournament.TournamentID, myPlayer.PlayerID);
                         // This new tournament, so create the new tournament player
