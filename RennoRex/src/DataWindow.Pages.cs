@@ -26,7 +26,7 @@ namespace RennoRex
                 decimal BBProfit = 0;
                 // HS
                 double hsVPIP = 0;
-                double hsRFP = 0;
+                double hsRPF = 0;
                 double hsSawFlop = 0;
                 double h3Bet = 0;
                 double hsWSD = 0;
@@ -57,7 +57,7 @@ namespace RennoRex
                     hsLimp += sessionStat.Limp * sessionStat.NumHands;
                     hsColdCall += sessionStat.ColdCall * sessionStat.NumHands;
                     hsSawFlop += sessionStat.SawFlop * sessionStat.NumHands;
-                    hsRFP += sessionStat.RPF * sessionStat.NumHands;
+                    hsRPF += sessionStat.RPF * sessionStat.NumHands;
                     h3Bet += sessionStat.ThreeBet * sessionStat.NumHands;
                     hsWSD += sessionStat.WSD * sessionStat.NumHands;
                     hsWSDWon += sessionStat.WSDWon * sessionStat.NumHands;
@@ -139,7 +139,7 @@ namespace RennoRex
                 if (hsNumHands > 0)
                 {
                     lblHSVPIP.Text = (hsVPIP / hsNumHands).ToString("n2") + "%";
-                    lblHSRPF.Text = (hsRFP / hsNumHands).ToString("n2") + "%";
+                    lblHSRPF.Text = (hsRPF / hsNumHands).ToString("n2") + "%";
                     lblHS3Bet.Text = (h3Bet / hsNumHands).ToString("n2") + "%";
                     // Preflop aggression as raises per call; "n/a" when there were no calls, to
                     // avoid dividing by zero.
@@ -593,50 +593,50 @@ namespace RennoRex
 
             // Calculate Tournament Totals
             TotalProfitCollection tpcTourneyProfit = new TotalProfitCollection();
-            foreach (TournamentPlayer tp2 in tournyProfitCol)
+            foreach (TournamentPlayer tournamentPlayer in tournyProfitCol)
             {
-                string tDetails = "Tournament ($" + tp2.Stake.ToString("n2");
-                tDetails = tDetails + " + $" + tp2.Rake.ToString("n2");
-                if (tp2.BountyAmt.HasValue) tDetails = tDetails + " + $" + tp2.BountyAmt.Value.ToString("n2") + ")\n"; else tDetails += ")\n";
-                if (tp2.Placed.HasValue)
+                string tDetails = "Tournament ($" + tournamentPlayer.Stake.ToString("n2");
+                tDetails = tDetails + " + $" + tournamentPlayer.Rake.ToString("n2");
+                if (tournamentPlayer.BountyAmt.HasValue) tDetails = tDetails + " + $" + tournamentPlayer.BountyAmt.Value.ToString("n2") + ")\n"; else tDetails += ")\n";
+                if (tournamentPlayer.Placed.HasValue)
                 {
-                    tDetails = tDetails + "Placed : " + tp2.Placed.Value.ToString();
+                    tDetails = tDetails + "Placed : " + tournamentPlayer.Placed.Value.ToString();
                 }
 
                 TotalProfit tp = new TotalProfit();
-                tp.PlayerName = tp2.PlayerName;
-                tp.Date = tp2.Finish;
-                tp.NumHands = tp2.NumHands;
+                tp.PlayerName = tournamentPlayer.PlayerName;
+                tp.Date = tournamentPlayer.Finish;
+                tp.NumHands = tournamentPlayer.NumHands;
                 // Each tournament is a single point with its own hand count and always gets a
                 // marker.
                 tp.IsEndOfSession = true;
                 tp.Details = tDetails;
                 // Profit is winnings minus buy-in, or minus stake only when rake is excluded; no
                 // winnings means the whole buy-in is lost. Bounty money is added afterwards.
-                if (tp2.Winnings.HasValue) tp.Profit = (ignoreRake ? tp2.Winnings.Value - tp2.Stake : tp2.Winnings.Value - (tp2.Stake + tp2.Rake));
-                else tp.Profit = (ignoreRake ? - tp2.Stake : - (tp2.Stake + tp2.Rake));
+                if (tournamentPlayer.Winnings.HasValue) tp.Profit = (ignoreRake ? tournamentPlayer.Winnings.Value - tournamentPlayer.Stake : tournamentPlayer.Winnings.Value - (tournamentPlayer.Stake + tournamentPlayer.Rake));
+                else tp.Profit = (ignoreRake ? - tournamentPlayer.Stake : - (tournamentPlayer.Stake + tournamentPlayer.Rake));
 
-                if (tp2.BountyCollected.HasValue)
+                if (tournamentPlayer.BountyCollected.HasValue)
                 {
-                    tp.Profit = tp.Profit + tp2.BountyCollected.Value;
+                    tp.Profit = tp.Profit + tournamentPlayer.BountyCollected.Value;
                 }
                 tpcTotalProfit.Add(tp);
 
                 // A separate object with the same values is made for the tournament-only curve
                 // rather than sharing the one added to the total curve.
                 TotalProfit tp3 = new TotalProfit();
-                tp3.PlayerName = tp2.PlayerName;
-                tp3.Date = tp2.Finish;
-                tp3.NumHands = tp2.NumHands;
+                tp3.PlayerName = tournamentPlayer.PlayerName;
+                tp3.Date = tournamentPlayer.Finish;
+                tp3.NumHands = tournamentPlayer.NumHands;
                 tp3.IsEndOfSession = true;
                 tp3.Details = tDetails;
-                if (tp2.Winnings.HasValue) tp3.Profit = (ignoreRake ? tp2.Winnings.Value - tp2.Stake : tp2.Winnings.Value - (tp2.Stake + tp2.Rake));
-                else tp3.Profit = (ignoreRake ? - tp2.Stake : - (tp2.Stake + tp2.Rake));
+                if (tournamentPlayer.Winnings.HasValue) tp3.Profit = (ignoreRake ? tournamentPlayer.Winnings.Value - tournamentPlayer.Stake : tournamentPlayer.Winnings.Value - (tournamentPlayer.Stake + tournamentPlayer.Rake));
+                else tp3.Profit = (ignoreRake ? - tournamentPlayer.Stake : - (tournamentPlayer.Stake + tournamentPlayer.Rake));
 
 
-                if (tp2.BountyCollected.HasValue)
+                if (tournamentPlayer.BountyCollected.HasValue)
                 {
-                    tp3.Profit = tp3.Profit + tp2.BountyCollected.Value;
+                    tp3.Profit = tp3.Profit + tournamentPlayer.BountyCollected.Value;
                 }
                 tpcTourneyProfit.Add(tp3);
             }

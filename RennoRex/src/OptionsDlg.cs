@@ -43,8 +43,8 @@ namespace RennoRex
         private void btnOK_Click(object sender, EventArgs e)
         {
             // On a failed validation the dialog stays open with the replay time field focused.
-            bool b = SaveOptions();
-            if (b == true)
+            bool saved = SaveOptions();
+            if (saved == true)
             {
                 Close();
             }
@@ -149,7 +149,7 @@ namespace RennoRex
 
         private bool SaveOptions()
         {
-            bool b = true;
+            bool isValid = true;
             // Capture edits for the site still shown, since only a site change otherwise copies
             // them back.
             UpdateSiteChanges();
@@ -173,7 +173,7 @@ namespace RennoRex
                     txtReplayTime.SelectAll();
                     txtReplayTime.Focus();
                     lblReplayTimeWarning.Visible = true;
-                    b = false;
+                    isValid = false;
                 }
             }
             catch (Exception)
@@ -182,11 +182,11 @@ namespace RennoRex
                 txtReplayTime.SelectAll();
                 txtReplayTime.Focus();
                 lblReplayTimeWarning.Visible = true;
-                b = false;
+                isValid = false;
             }
 
 
-            if (b == true)
+            if (isValid == true)
             {
                 myOptions.Save();
                 // Every site is saved, whether or not it was edited.
@@ -196,7 +196,7 @@ namespace RennoRex
                 }
             }
 
-            return b;
+            return isValid;
         }
         #endregion
 

@@ -64,7 +64,7 @@ namespace RennoRex
 			PopulateGraph();
 		}
 
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+		private void rbSession_CheckedChanged(object sender, System.EventArgs e)
 		{
 			PopulateGraph();
 		}
@@ -506,7 +506,7 @@ namespace RennoRex
 			this.rbSession.TabStop = true;
 			this.rbSession.Text = "Session By Session";
 			this.rbSession.UseVisualStyleBackColor = true;
-			this.rbSession.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.rbSession.CheckedChanged += new System.EventHandler(this.rbSession_CheckedChanged);
 			// 
 			// rbCumulative
 			// 

@@ -123,8 +123,8 @@ namespace Tracker.BLL
 
         private DataRow Retrieve(string OLVStateName)
         {
-            Tracker.DAL.OLVState olvStatedDB = new Tracker.DAL.OLVState();
-            DataRow row = olvStatedDB.GetByID(@OLVStateName);
+            Tracker.DAL.OLVState olvStateDB = new Tracker.DAL.OLVState();
+            DataRow row = olvStateDB.GetByID(@OLVStateName);
 
             return row;
         }

@@ -106,9 +106,9 @@ namespace Tracker.BLL
 		private void Populate(int playerID, DateTime startDate, DateTime endDate, 
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.Get(playerID, startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
+			DataTable sklanskyStatsTable = sklanskyStat.Get(playerID, startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)
 			{
@@ -126,9 +126,9 @@ namespace Tracker.BLL
 		private void PopulateByPosition(int playerID, int position, DateTime startDate, DateTime endDate, 
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.GetByPosition(playerID, position, startDate, endDate, 
+			DataTable sklanskyStatsTable = sklanskyStat.GetByPosition(playerID, position, startDate, endDate, 
 				siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)
@@ -147,9 +147,9 @@ namespace Tracker.BLL
 		private void PopulateBySession(int playerID, int sessionID, DateTime startDate, DateTime endDate, 
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.GetBySession(playerID, sessionID, startDate, endDate, 
+			DataTable sklanskyStatsTable = sklanskyStat.GetBySession(playerID, sessionID, startDate, endDate, 
 				siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)
@@ -169,9 +169,9 @@ namespace Tracker.BLL
 			DateTime startDate, DateTime endDate, 
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.GetByStakes(playerID, sb, bb,
+			DataTable sklanskyStatsTable = sklanskyStat.GetByStakes(playerID, sb, bb,
 				startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)
@@ -191,9 +191,9 @@ namespace Tracker.BLL
 			DateTime startDate, DateTime endDate, 
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.GetBySite(playerID, thisSiteID,
+			DataTable sklanskyStatsTable = sklanskyStat.GetBySite(playerID, thisSiteID,
 				startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)
@@ -213,9 +213,9 @@ namespace Tracker.BLL
 			DateTime startDate, DateTime endDate,
 			int siteID, int gameTypeID, int ringTypeID, int opponentID)
 		{
-			DAL.SklanskyStats sklankyStat = new Tracker.DAL.SklanskyStats();
+			DAL.SklanskyStats sklanskyStat = new Tracker.DAL.SklanskyStats();
 
-			DataTable sklanskyStatsTable = sklankyStat.GetByOpponent(playerID,
+			DataTable sklanskyStatsTable = sklanskyStat.GetByOpponent(playerID,
 				startDate, endDate, siteID, gameTypeID, ringTypeID, opponentID);
 
 			if(sklanskyStatsTable.Rows.Count > 0)

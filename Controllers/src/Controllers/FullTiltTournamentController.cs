@@ -220,23 +220,23 @@ namespace Controllers
                 int indexNC = t.IndexOf(" ", indexP);
                 indexNC++;
                 int indexN = t.IndexOf(" ", indexNC) ;
-                int xInteresting = 0;
+                int percentSuffixCount = 0;
                 // A trailing ')' marks the "(NN%)" suffix; the name then ends one character before
                 // the last '(' (the space before it). Example: "2: bob $50 (25%)" gives name "bob
                 // $50", not just "bob".
-                bool correct = t[t.Length-1] == ')';
-                if (correct)
-                    xInteresting = 1;
+                bool hasPercentSuffix = t[t.Length-1] == ')';
+                if (hasPercentSuffix)
+                    percentSuffixCount = 1;
 
                 indexN = t.Length - 1;
-                for (int x = 0; x < xInteresting; x++)
+                for (int x = 0; x < percentSuffixCount; x++)
                 {
                     indexN = t.LastIndexOf('(', indexN);
                     indexN--;
                 }
 
                 string player = string.Empty;
-                if (xInteresting > 0)
+                if (percentSuffixCount > 0)
                     player = t.Substring(indexNC, indexN - indexNC);
                 else
                     player = t.Substring(indexNC);
