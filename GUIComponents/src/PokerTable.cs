@@ -775,7 +775,7 @@ namespace GUIComponents
 						if (thisPot.Amount > thisPot.RakePaid)
 						{
 							decimal gap = System.Math.Min(remainingWinnings,thisPot.Amount);
-							thisPot.Amount -= mult * (decimal) gap;
+							thisPot.Amount -= mult * gap;
 							remainingWinnings -= gap;
 						}
 					}
@@ -788,7 +788,7 @@ namespace GUIComponents
 					OK = ((!undoEvent) ? (remainingWinnings <= this.Stack) : true);
 					if (OK)
 					{
-						this.Stack -= (mult * (decimal) remainingWinnings);
+						this.Stack -= (mult * remainingWinnings);
 					}
 					else
 					{
@@ -802,7 +802,7 @@ namespace GUIComponents
 				if ( remainingWinnings + this.Stack <= (_hand.MainPotAmt + _rakePaid))
 				{
 					decimal gap = System.Math.Min(remainingWinnings,(decimal)_hand.MainPotAmt);
-					this.Stack -= mult * (decimal) gap;
+					this.Stack -= mult * gap;
 					remainingWinnings -= gap;
 				}
 
@@ -816,7 +816,7 @@ namespace GUIComponents
 						if (thisPot.Amount + remainingWinnings <= pot.Amount)
 						{
 							decimal potSize = thisPot.Amount;							
-							thisPot.Amount -= mult * (decimal) remainingWinnings;
+							thisPot.Amount -= mult * remainingWinnings;
 							remainingWinnings -= potSize;
 						}
 					}						

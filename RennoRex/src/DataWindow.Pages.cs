@@ -704,12 +704,12 @@ namespace RennoRex
                         double x2 = new XDate(myProfit.Date.Year, myProfit.Date.Month, myProfit.Date.Day, myProfit.Date.Hour, myProfit.Date.Minute, myProfit.Date.Second);
                         if (myProfit.IsEndOfSession)
                         {
-                            ppoints.Add((double)x2, (double)totalProfitTemp, myProfit.Details);
-                            ppoints2.Add((double)x2, (double)totalProfitTemp, myProfit.Details);
+                            ppoints.Add(x2, (double)totalProfitTemp, myProfit.Details);
+                            ppoints2.Add(x2, (double)totalProfitTemp, myProfit.Details);
                         }
                         else
                         {
-                            ppoints.Add((double)x2, (double)totalProfitTemp);
+                            ppoints.Add(x2, (double)totalProfitTemp);
                         }
                     }
                 }

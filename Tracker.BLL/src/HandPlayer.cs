@@ -161,10 +161,10 @@ namespace Tracker.BLL
 
         public HandPlayer()
         {
-            PreFlopBetFlags = (int)0;
-            FlopBetFlags = (int)0;
-            RiverBetFlags = (int)0;
-            TurnBetFlags = (int)0;
+            PreFlopBetFlags = 0;
+            FlopBetFlags = 0;
+            RiverBetFlags = 0;
+            TurnBetFlags = 0;
         }
 
         #region Properties
@@ -1256,7 +1256,7 @@ namespace Tracker.BLL
             }
             // The mask has the low `length` bits set; for example length 10 gives 0x3FF. Shifting
             // right by startBit and masking pulls out one 10-bit stage block.
-            result = (((int)betFlags) >> startBit) & maskVal;
+            result = (betFlags >> startBit) & maskVal;
             return result;
         }
 

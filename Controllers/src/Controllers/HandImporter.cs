@@ -359,8 +359,7 @@ namespace Controllers
                             {
                                 // A stored tournament with no session is treated as corrupt and
                                 // aborts the summary import.
-                                Exception myEx = new Exception("Couldn't open session from existing tournament.");
-                                throw (myEx);
+                                throw new Exception("Couldn't open session from existing tournament.");
                             }
                             myTournament.SummaryLoaded = true;
                             myTournament.Save();
@@ -1777,8 +1776,7 @@ namespace Controllers
                 }
                 else
                 {
-                    Exception myEx = new Exception("DataDisplay (ReturnUncalledBet) : Error, can't find player in hand!");
-                    throw (myEx);
+                    throw new Exception("DataDisplay (ReturnUncalledBet) : Error, can't find player in hand!");
                 }
             }
         }
@@ -1811,8 +1809,7 @@ namespace Controllers
                 }
                 else
                 {
-                    Exception myEx = new Exception("DataDisplay (ProcessWinner) : Error, can't find player in hand!");
-                    throw (myEx);
+                    throw new Exception("DataDisplay (ProcessWinner) : Error, can't find player in hand!");
                 }
             }
         }
@@ -2076,8 +2073,7 @@ namespace Controllers
                 }
                 else
                 {
-                    Exception myEx = new Exception("DataDisplay (PostProcessHand) : Error, can't find RingType!");
-                    throw (myEx);
+                    throw new Exception("DataDisplay (PostProcessHand) : Error, can't find RingType!");
                 }
             }
         }
@@ -2350,8 +2346,7 @@ namespace Controllers
                 }
                 else
                 {
-                    Exception myEx = new Exception("DataDisplay (UpdateHoleCards) : Error, can't find player in hand!");
-                    throw (myEx);
+                    throw new Exception("DataDisplay (UpdateHoleCards) : Error, can't find player in hand!");
                 }
         }
 
@@ -2430,8 +2425,7 @@ namespace Controllers
                 }
                 else
                 {
-                    Exception myEx = new Exception("DataDisplay (PostBlinds) : Error, can't find player in hand!");
-                    throw (myEx);
+                    throw new Exception("DataDisplay (PostBlinds) : Error, can't find player in hand!");
                 }
             }
         }
