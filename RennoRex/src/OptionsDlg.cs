@@ -43,8 +43,7 @@ namespace RennoRex
         private void btnOK_Click(object sender, EventArgs e)
         {
             // On a failed validation the dialog stays open with the replay time field focused.
-            bool saved = SaveOptions();
-            if (saved == true)
+            if (SaveOptions())
             {
                 Close();
             }
