@@ -404,8 +404,8 @@ namespace GUIComponents
 		public void AddEvent(HandEvent newEvent)
 		{
 			this._hand.Events.Add(newEvent);
-			ProcessHandEvent(false);
 			this._currentEvent ++;
+			ProcessHandEvent(false);
 		}
 		/// <summary>
 		/// Going forward advances the index and then applies the event. Going back undoes the event
@@ -1045,11 +1045,16 @@ namespace GUIComponents
 			return found;
 		}
 		/// <summary>
-		/// Stack is reset and event types are loaded here. ProcessHandEvent needs those event
-		/// types.
+		/// The replay position and running totals are reset and event types are loaded here.
+		/// ProcessHandEvent needs those event types.
 		/// </summary>
 		private void InitialiseHand()
 		{
+			_currentEvent = -1;
+			_maxStack = 0;
+			_totalStackIncPots = 0;
+			_mainPotRakeAmt = 0;
+			_rakePaid = 0;
 			this.Stack = 0;
 			_eventTypes = EventTypeCollection.Create();			
 			ShowPlayerControls();

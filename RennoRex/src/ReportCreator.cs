@@ -183,7 +183,7 @@ namespace RennoRex
 
         /// <summary>
         /// The table size comes from the DataTable. It is placed at the left margin at yPos in an
-        /// area 420 high.
+        /// area 420 high; rows that don't fit go on in the same area of new pages.
         /// </summary>
         public void CreateTable(System.Data.DataTable datatable, int rows, int columns, int xPos, int yPos)
         {
@@ -198,6 +198,11 @@ namespace RennoRex
             PdfTablePage tablePageLeft = table.CreateTablePage(new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420));
 
             newPdfPage.Add(tablePageLeft);
+            while (!table.AllTablePagesCreated)
+            {
+                StartNewPage();
+                newPdfPage.Add(table.CreateTablePage(new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420)));
+            }
         }
 
         public void AddTitlePage()

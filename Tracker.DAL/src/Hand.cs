@@ -305,9 +305,6 @@ namespace Tracker.DAL
                     newRow["LimitTypeID"] = System.Convert.ToInt32(drReader["LimitTypeID"]);
 
                     dt.Rows.Add(newRow);
-                    // Because of this break the table holds at most one hand even though a session
-                    // can have several, and callers get a DataTable of zero or one rows.
-                    break;
                 }
             }
             catch (Exception ex)

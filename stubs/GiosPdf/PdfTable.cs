@@ -1,7 +1,8 @@
 // Stand-in for Gios.Pdf's tables, written for this project from its caller
 // (RennoRex/src/ReportCreator.cs CreateTable) alone: a grid of text cells filled from a DataTable
 // (a header row of column names, then the data rows), with colours, borders, relative column widths
-// and one alignment, laid out on a page area as far as the rows fit.
+// and one alignment, laid out on a page area as far as the rows fit; the rows left over go to the
+// next table page.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -47,6 +48,7 @@ namespace Gios.Pdf
         private PdfColumn[] columns;
         private string[] headers;
         private readonly List<string[]> rows = new List<string[]>();
+        private int nextRow;
         private Color foreColor = Color.Black, backColor = Color.White, alternateBackColor = Color.White;
         private Color borderColor = Color.Black;
         private int borderWidth;
@@ -86,6 +88,7 @@ namespace Gios.Pdf
             headers = new string[table.Columns.Count];
             for (int c = 0; c < headers.Length; c++) headers[c] = table.Columns[c].ColumnName;
             rows.Clear();
+            nextRow = 0;
             foreach (DataRow row in table.Rows)
             {
                 if (rows.Count >= maxRows) break;
@@ -120,13 +123,27 @@ namespace Gios.Pdf
             this.alignment = alignment;
         }
 
-        /// <summary>The header row and as many data rows as fit in the area's height.</summary>
-        public PdfTablePage CreateTablePage(PdfArea area)
+        /// <summary>Whether every data row is on a table page created so far.</summary>
+        public bool AllTablePagesCreated
         {
-            return new PdfTablePage(this, area);
+            get { return nextRow >= rows.Count; }
         }
 
-        internal void Draw(PdfPage page, PdfArea area)
+        /// <summary>The header row and as many of the next data rows as fit in the area's height (at least one).</summary>
+        public PdfTablePage CreateTablePage(PdfArea area)
+        {
+            int fitting = Math.Max(1, Math.Min(rows.Count - nextRow, (int)(area.Height / RowHeight) - 1));
+            PdfTablePage page = new PdfTablePage(this, area, nextRow, fitting);
+            nextRow += fitting;
+            return page;
+        }
+
+        private double RowHeight
+        {
+            get { return font.SizeInPoints * 1.15 + 2 * cellPadding; }
+        }
+
+        internal void Draw(PdfPage page, PdfArea area, int firstRow, int fitting)
         {
             int count = headers.Length;
             if (count == 0) return;
@@ -146,11 +163,10 @@ namespace Gios.Pdf
             }
             for (int c = 0; c < count; c++) widths[c] = widths[c] * area.Width / sum;
 
-            double rowHeight = font.SizeInPoints * 1.15 + 2 * cellPadding;
-            int fitting = Math.Max(0, Math.Min(rows.Count, (int)(area.Height / rowHeight) - 1));
+            double rowHeight = RowHeight;
             double y = area.Y;
             DrawRow(page, headers, area.X, y, widths, rowHeight, -1);
-            for (int r = 0; r < fitting; r++)
+            for (int r = firstRow; r < firstRow + fitting && r < rows.Count; r++)
             {
                 y += rowHeight;
                 DrawRow(page, rows[r], area.X, y, widths, rowHeight, r);
@@ -179,16 +195,19 @@ namespace Gios.Pdf
     {
         private readonly PdfTable table;
         private readonly PdfArea area;
+        private readonly int firstRow, rowCount;
 
-        internal PdfTablePage(PdfTable table, PdfArea area)
+        internal PdfTablePage(PdfTable table, PdfArea area, int firstRow, int rowCount)
         {
             this.table = table;
             this.area = area;
+            this.firstRow = firstRow;
+            this.rowCount = rowCount;
         }
 
         internal void Draw(PdfPage page)
         {
-            table.Draw(page, area);
+            table.Draw(page, area, firstRow, rowCount);
         }
     }
 }

@@ -51,6 +51,15 @@ namespace Tracker.Tests
             return NewImporter().PerformImport(Data(name), true, 500, ref numHandsImported);
         }
 
+        /// <summary>Imports a copy of a data file's text, under the given name, as the import dialog does.</summary>
+        private bool ImportCopy(string name, string text)
+        {
+            string copy = Path.Combine(Environment.GetEnvironmentVariable("XDG_CONFIG_HOME"), name);
+            File.WriteAllText(copy, text);
+            int numHandsImported = 0;
+            return NewImporter().PerformImport(copy, true, 500, ref numHandsImported);
+        }
+
         /// <summary>A US Eastern wall-clock time (offset -5, or -4 in summer) as local time.</summary>
         private static DateTime Eastern(int year, int month, int day, int hour, int minute, int second, int offset)
         {
@@ -70,6 +79,7 @@ namespace Tracker.Tests
             Assert.Equal(1m, session.SmallBlind);
             Assert.Equal(2m, session.BigBlind);
             Assert.Equal(3, session.HandsPlayed);
+            Assert.Equal(3, session.Hands.Count);
             Assert.Equal(Player.Create("Hero").PlayerID, session.HeroID);
             Assert.Equal(Eastern(2009, 5, 5, 9, 22, 48, -4), session.Started);
             Assert.Equal(4m, session.Players.Find("Alice").Profit);
@@ -98,7 +108,8 @@ namespace Tracker.Tests
         public void PokerStarsTournamentHandsAndSummaryAreStored()
         {
             Assert.True(Import("ps_tourney.txt"));
-            Assert.True(Import("ps_summary.txt"));
+            // A prize pool with no currency code after it, and a last place with no comma.
+            Assert.True(ImportCopy("ps_summary.txt", File.ReadAllText(Data("ps_summary.txt")).Replace("$30 USD", "$30").Replace("(Germany),", "(Germany)")));
             Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
 
             Tournament tournament = Tournament.Create("300000001");
@@ -132,7 +143,9 @@ namespace Tracker.Tests
         {
             Assert.True(Import("ps_cash.txt"));
             Assert.True(Import("ft_cash.txt"));
-            Assert.True(Import("ft_summary.txt"));
+            HandImporter summaryImporter = NewImporter();
+            int numHandsImported = 0;
+            Assert.True(summaryImporter.PerformImport(Data("ft_summary.txt"), true, 500, ref numHandsImported));
             Assert.All(summaries, s => Assert.Equal(ImportSummaryObject.ImportStatusType.Success, s.Status));
             Assert.Equal(2, summaries[1].NumHands);
 
@@ -166,6 +179,10 @@ namespace Tracker.Tests
             Assert.Equal(30m, summarised.TotalPrizePool);
             Assert.Equal(Eastern(2009, 3, 8, 20, 0, 0, -4), summarised.Started);
             Assert.Equal(Eastern(2009, 3, 8, 20, 45, 10, -4), summarised.Ended);
+            // Each result line's winnings follow the name.
+            TournamentPlayer winner = RennoRexTests.Field<Tournament>(summaryImporter, "myTournament").Players.Find("Hero");
+            Assert.Equal(1, winner.Placed);
+            Assert.Equal(21m, winner.Winnings);
         }
 
         [Fact]
@@ -227,6 +244,13 @@ namespace Tracker.Tests
             Assert.Equal(2, numHandsImported);
             Assert.Equal(ImportSummaryObject.ImportStatusType.NumTrialHandsExceeded, Assert.Single(summaries).Status);
             Assert.Equal(2, HandCollection.Create(false, false, false).Count);
+
+            // Past the limit, a file that begins with a blank line reads no hand, and is reported.
+            string copy = Path.Combine(folder, "ps_tourney copy.txt");
+            File.WriteAllText(copy, "\n" + File.ReadAllText(Data("ps_tourney.txt")));
+            Assert.True(NewImporter().PerformImport(copy, false, 2, ref numHandsImported));
+            Assert.Equal(ImportSummaryObject.ImportStatusType.NumTrialHandsExceeded, summaries[1].Status);
+            Assert.Equal(2, HandCollection.Create(false, false, false).Count);
         }
 
         [Fact]
@@ -241,6 +265,11 @@ namespace Tracker.Tests
             Assert.Equal(7m, hand.Players.Find("Alice").Profit);
             Assert.Equal(-6m, hand.Players.Find("Hero").Profit);
             Assert.Equal(13m, hand.TotalPot);
+
+            // A tournament pot split between two players: each gets back the 60 put in.
+            Hand tie = NewImporter().PerformImportWithoutSave(File.ReadAllText(Data("ps_tie.txt")));
+            Assert.Equal(0m, tie.Players.Find("Hero").Profit);
+            Assert.Equal(0m, tie.Players.Find("Carol").Profit);
             Assert.Empty(HandCollection.Create(false, false, false));
         }
     }

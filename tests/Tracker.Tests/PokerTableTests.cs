@@ -74,9 +74,23 @@ namespace Tracker.Tests
         {
             PokerTable table = new PokerTable();
             table.HeroID = -1;
-            table.HandHistoryText = string.Join("\n", File.ReadAllLines(Data("ps_cash.txt")).Take(25));
+            string text = string.Join("\n", File.ReadAllLines(Data("ps_cash.txt")).Take(25));
+            table.HandHistoryText = text;
 
             table.NavigateHandEvents(true, table.PokerHand.Events.Count);
+            Assert.Equal(0m, table.Stack);
+            Assert.Equal(207m, StackOf(table, "Alice"));
+
+            // The hand again, on the same table, is replayed from its start.
+            table.HandHistoryText = text;
+            Assert.Equal(0, table.NavigateHandEvents(true, 1));
+
+            // Its last event (Alice's win) added while replaying is applied at once.
+            HandEvent win = (HandEvent)table.PokerHand.Events[table.PokerHand.Events.Count - 1];
+            table.PokerHand.Events.Remove(win);
+            table.NavigateHandEvents(true, table.PokerHand.Events.Count);
+            Assert.Equal(13m, table.Stack);
+            table.AddEvent(win);
             Assert.Equal(0m, table.Stack);
             Assert.Equal(207m, StackOf(table, "Alice"));
         }

@@ -101,10 +101,11 @@ namespace Controllers
 
             gameType = Site.GameTypes.CashGame;
 
-            // Now try and parse the rest of the tournament parts
+            // Now try and parse the rest of the tournament parts. A cash game's blinds follow
+            // " - " and the currency, so a bracket in its table name doesn't make it a tournament.
             int startIndex = info.IndexOf(StackIndicator);
             int datePos = 0;
-            if (startIndex != -1)
+            if (startIndex != -1 && info.IndexOf(" - " + currencySymbol) == -1)
             {
                 startIndex += StackIndicator.Length;
                 endIndex = info.IndexOf(StackEndIndicator, startIndex);

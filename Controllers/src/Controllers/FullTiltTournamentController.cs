@@ -222,8 +222,8 @@ namespace Controllers
                 int indexN = t.IndexOf(" ", indexNC) ;
                 int percentSuffixCount = 0;
                 // A trailing ')' marks the "(NN%)" suffix; the name then ends one character before
-                // the last '(' (the space before it). Example: "2: bob $50 (25%)" gives name "bob
-                // $50", not just "bob".
+                // the last '(' (the space before it). Winnings after the name are cut off, so
+                // "2: bob $50 (25%)" gives name "bob".
                 bool hasPercentSuffix = t[t.Length-1] == ')';
                 if (hasPercentSuffix)
                     percentSuffixCount = 1;
@@ -240,6 +240,9 @@ namespace Controllers
                     player = t.Substring(indexNC, indexN - indexNC);
                 else
                     player = t.Substring(indexNC);
+                int indexPW = player.LastIndexOf(" " + this.CurrencySymbol);
+                if (indexPW != -1)
+                    player = player.Substring(0, indexPW);
 
                 // Only reached when the line also matched the position pattern; "Still Playing - "
                 // lines are handled above, so this is a second guard.
@@ -253,11 +256,11 @@ namespace Controllers
                 this.ProcessUpdate(UpdateEvent.PlayerPosition, player, position);
 
                 // amount won
-                int indexC = t.IndexOf(this.CurrencySymbol, indexN);
+                int indexC = t.IndexOf(this.CurrencySymbol, indexNC + player.Length);
                 if (indexC != -1)
                 {
                     indexC += this.CurrencySymbol.Length;
-                    int indexNW = t.IndexOf(")", indexC);
+                    int indexNW = t.IndexOf(" ", indexC);
                     string winnings = "";
                     if (indexNW == -1)
                     {

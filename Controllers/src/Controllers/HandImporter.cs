@@ -199,9 +199,9 @@ namespace Controllers
                                 break;
                         }
                     }
-                    // Hand histories are saved in one batch after parsing. Tournament summaries
-                    // save as they go in their event handlers.
-                    if (theFileType == Site.FileType.HandHistory)
+                    // Hand histories are saved in one batch after parsing, when a hand was read.
+                    // Tournament summaries save as they go in their event handlers.
+                    if (theFileType == Site.FileType.HandHistory && mySession != null)
                     {
                         SaveAllData();
                     }
@@ -569,9 +569,6 @@ namespace Controllers
                                 mySession = new Session();
                                 isNewSession = true;
                             }
-                            // For a new hand this Add and the one after the if/else both run, so
-                            // the hand appears twice in Hands. SaveAllData saves it at its first entry.
-                            mySession.Hands.Add(myCurrentHand);
                             alreadyProcessedHand = false;
                         }
                         else
@@ -1003,8 +1000,8 @@ namespace Controllers
                         p.Placed = 1;
 
                     // Winnings are taken from the text after the first "$" up to the next space
-                    // or, failing that, a full stop. Finish text with no "$" leaves Winnings
-                    // unchanged.
+                    // or, failing that, the end of the text less a closing full stop. Finish text
+                    // with no "$" leaves Winnings unchanged.
                     int numStartPos = data.IndexOf("$");
                     
                     if (numStartPos >= 0)
@@ -1014,8 +1011,8 @@ namespace Controllers
                         if (numEndPos == -1)
                         {
                             // This is cheesy, but we're looking for a full stop at the end of the sentence
-                            numEndPos = data.LastIndexOf(".", numStartPos);
-                            if (numEndPos == -1)
+                            numEndPos = data.Length;
+                            if (data.EndsWith("."))
                                 numEndPos = data.Length - 1;
                         }
                         string number = data.Substring(numStartPos, numEndPos - numStartPos);

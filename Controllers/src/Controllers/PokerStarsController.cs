@@ -688,8 +688,7 @@ namespace Controllers
 			int indexFrom = 0;
 			string winningPlayer = "";
 
-			// A tied winner has no index advance past the marker. This matters only for tournament
-			// amounts, which are read from indexFrom.
+			// Tournament amounts are read from indexFrom, just past the marker.
 			if (line.Contains(PotWinnerIndicator))
 			{
 				indexFrom = line.IndexOf(PotWinnerIndicator);
@@ -700,6 +699,7 @@ namespace Controllers
 			{
 				indexFrom = line.IndexOf(PotTiedWinnerIndicator);
 			    winningPlayer = line.Substring(0, indexFrom);
+				indexFrom += PotTiedWinnerIndicator.Length;
 			}
 			
 			string winningShare = "";

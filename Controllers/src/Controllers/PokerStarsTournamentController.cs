@@ -258,9 +258,9 @@ namespace Controllers
             int stackStartIdx = tempText.IndexOf(" ", positionIdx) + 1;
             int stackEndIdx = tempText.IndexOf(" ", stackStartIdx);
             int multiplier = 1;
-            // A line ending in ")" is given a second bracketed group, such as a prize share. The
-            // name then ends before the second-to-last "(" instead of the last one.
-            bool isPokerTracker = tempText[tempText.Length - 1] == ')';
+            // A line ending in a prize share "(NN%)" has a second bracketed group. The name then
+            // ends before the second-to-last "(" instead of the last one.
+            bool isPokerTracker = tempText.EndsWith("%)");
             if (isPokerTracker)
                 multiplier = 2;
             // This overwrites the value found by the space search. Only the bracket walk below
@@ -345,9 +345,10 @@ namespace Controllers
             if (startPrizePoolIndicator != -1)
             {
                 startPrizePoolIndicator += CurrencySymbol.Length;
-                // The amount must be followed by a space. A pool amount at the very end of the
-                // line gives -1 and throws.
+                // The amount ends at the next space, else at the end of the line.
                 int endPrizePoolIndicator = text.IndexOf(" ", startPrizePoolIndicator);
+                if (endPrizePoolIndicator == -1)
+                    endPrizePoolIndicator = text.Length;
                 string prizePool = text.Substring(startPrizePoolIndicator, endPrizePoolIndicator - startPrizePoolIndicator);
                 ProcessUpdate(UpdateEvent.PrizePool, "", prizePool);
             }
@@ -365,9 +366,8 @@ namespace Controllers
             {
                 start += PlacementIndicator.Length;
                 end = start;
-                // There is no bounds check. A line that ends in the placement digits reads past
-                // the end and throws IndexOutOfRangeException.
-                while (Char.IsDigit(text[end]))
+                // The digits may run to the end of the line.
+                while (end < text.Length && Char.IsDigit(text[end]))
                 {
                     end++;
                 }
