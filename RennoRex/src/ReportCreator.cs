@@ -195,13 +195,14 @@ namespace RennoRex
             table.Columns[0].SetBackgroundColor(Color.LightCyan, Color.LightBlue);
             table.SetColumnsWidth(Enumerable.Repeat(20, datatable.Columns.Count).ToArray());
             table.SetContentAlignment(ContentAlignment.MiddleCenter);
-            PdfTablePage tablePageLeft = table.CreateTablePage(new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420));
+            PdfArea tableArea = new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420);
+            PdfTablePage tablePageLeft = table.CreateTablePage(tableArea);
 
             newPdfPage.Add(tablePageLeft);
             while (!table.AllTablePagesCreated)
             {
                 StartNewPage();
-                newPdfPage.Add(table.CreateTablePage(new PdfArea(myPdfDocument, LeftMarginWidth, yPos, (myPdfDocument.PageWidth - LeftMarginWidth - RightMarginWidth), 420)));
+                newPdfPage.Add(table.CreateTablePage(tableArea));
             }
         }
 
